@@ -7,7 +7,7 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
 
 using System.Text.Json;
-using Tools;
+using static OkraglaFortuna.Tools;
 
 namespace OkraglaFortuna
 {
@@ -598,7 +598,7 @@ public void Draw(SpriteBatch spriteBatch,SpriteRender spriteRender,GameTime game
 /// Hit test is edge-inclusive; minX also rejects touches left of that x. A hit clears the debug tap
 /// list; a miss records the area once.
 /// </summary>
-bool TouchSelect(Rectangle target,TouchLocationState state,TouchLocationState state2,float minX=0)
+bool TouchSelect(Rectangle target,TouchLocationState state = TouchLocationState.Released,TouchLocationState state2 = TouchLocationState.Released,float minX=0)
 {
 	foreach (TouchLocation tl in touchCollection)
 	{

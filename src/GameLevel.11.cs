@@ -734,15 +734,15 @@ namespace OkraglaFortuna
                             setAvatarName = heroAttr.name.ToUpper();
                             setAvatar = heroAttr.ktAv;
                             setAvatarSex = heroAttr.sexAv;
-                            // setTabs is the opposite of setAvatarSex, so the avatar screen opens
-                            // on the tab for the current sex.
+                            // setAvatarTab is the opposite of setAvatarSex, so the avatar screen
+                            // opens on the tab for the current sex.
                             if (setAvatarSex == 1)
                             {
-                                setTabs = 0;
+                                setAvatarTab = 0;
                             }
                             else
                             {
-                                setTabs = 1;
+                                setAvatarTab = 1;
                             }
                             cOpcje = false;
                             moveX = 0;

@@ -313,7 +313,7 @@ namespace OkraglaFortuna
 
 
                         // Waits 7 ticks (about 1.4 s) before moving on to nextState.
-                        if (FazaState.state == FazaState.State.NowaGraJednaRunda)
+                        if (FazaState.state == FazaState.State.Pauza)
                         {
                             zliPauza++;
                             if (zliPauza > 6)

@@ -1,7 +1,7 @@
 using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using Tools;
+using static OkraglaFortuna.Tools;
 
 namespace OkraglaFortuna
 {
@@ -186,7 +186,7 @@ namespace OkraglaFortuna
         void DrawIntro(SpriteBatch spriteBatch, SpriteRender spriteRender)
         {
             Vector2 VirtualScreenCenterZero = new Vector2(0, 0);
-            spriteRender.DrawScale(quarenexTex.Sprite("logo"), VirtualScreenCenterZero * Settings.ScreenScale + Settings.ScreenCenterVector,
+            spriteRender.DrawScale(mcgTex.Sprite("logo"), VirtualScreenCenterZero * Settings.ScreenScale + Settings.ScreenCenterVector,
                                    new Vector2(Settings.ScreenScale * 2.0f, Settings.ScreenScale * 2.0f), Microsoft.Xna.Framework.Color.White);
 
             // The black sprite is scaled by the larger of width/10+1 and height/10+1, which covers
@@ -205,7 +205,7 @@ namespace OkraglaFortuna
             int alpha = (int)MathHelper.Clamp(mAlphaValue, 0, 255);
             Microsoft.Xna.Framework.Color alphaColor = new Microsoft.Xna.Framework.Color(255, 255, 255, alpha);
 
-            spriteRender.DrawScale(quarenexTex.Sprite("black"), new Vector2(0.0f, 0.0f) * Settings.ScreenScale,
+            spriteRender.DrawScale(mcgTex.Sprite("black"), new Vector2(0.0f, 0.0f) * Settings.ScreenScale,
                                        new Vector2(alphaColorScale, alphaColorScale), alphaColor);
         }
 

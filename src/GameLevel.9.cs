@@ -658,7 +658,7 @@ namespace OkraglaFortuna
             }
 
             Tools.Gracz bb = (Tools.Gracz)telefonGracze[telefonKtGracz];
-            if (bb.gracz == Tools.RodzajGracza.bot) czyPokazacPASS = true;
+            if (bb.gracz == Tools.RodzajGracza.komputer) czyPokazacPASS = true;
             if (czyPokazacPASS == true)
             {
                 // ScreenCenterVector.X is added before scaling and added again after it, so the

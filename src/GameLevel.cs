@@ -28,7 +28,7 @@ namespace OkraglaFortuna
         private Song music;
         bool cNextUser;
 
-        SpriteSheetLoader spriteSheetLoader = new SpriteSheetLoader();
+        SpriteSheetLoader spriteSheetLoader;
 
         private TouchCollection touchCollection;
 
@@ -111,7 +111,7 @@ namespace OkraglaFortuna
         bool automatWyswietlWynik;
         bool cWyswietlicWynik2;
         bool cWyswietlicWynik1;
-        readonly IList<Rectangle> drawTapArea;
+        IList<Rectangle> drawTapArea;
         TimeSpan nowTime;
         TimeSpan nowTimeZ;
         TimeSpan dtFrameZ;

@@ -50,6 +50,14 @@ namespace OkraglaFortuna
             user = 0,
             komputer = 1
         }
+
+        //Efekty dźwiękowe, według indeksu w tablicy sfx.
+        public enum TypSFX
+        {
+            button = 1,
+            wrongMove = 3,
+            win = 4
+        }
                 
         //Struktura Gracza.
         public struct Gracz
