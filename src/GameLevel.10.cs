@@ -650,12 +650,14 @@ Vector2 TouchSelectMove(Rectangle target,TouchLocationState state)
 void Krecenie(GameTime gameTime)
 {
 	// Dragging turns the wheel only while it is at rest (kreciol is 0) in the spin phase; the
-	// release check below runs in every state.
+	// release check below runs in every state. A touch is Pressed only in its first frame and
+	// Moved after that, so both are samples of the drag.
 	if(FazaState.state==FazaState.State.Kreciol)
 	if(kreciol==0)
 	{
 		//wysyłanie informacji o ruchach
 		Vector2 tmp=TouchSelectMove(new Rectangle(0,0,(int)(maxWidth*Settings.ScreenScale),(int)(maxHeight*Settings.ScreenScale)),TouchLocationState.Pressed);
+		if(tmp==new Vector2(-1,-1)) tmp=TouchSelectMove(new Rectangle(0,0,(int)(maxWidth*Settings.ScreenScale),(int)(maxHeight*Settings.ScreenScale)),TouchLocationState.Moved);
 
 		if(tmp!=new Vector2(-1,-1))
 		{

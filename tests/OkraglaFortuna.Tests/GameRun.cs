@@ -3,7 +3,10 @@
 // game's own fields.
 using System;
 using System.Collections.Concurrent;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Threading;
 using Microsoft.Xna.Framework;
@@ -47,12 +50,27 @@ namespace OkraglaFortuna.Tests
         }
 
         /// <summary>A fresh HOME with Documents/, where the game keeps its files.</summary>
-        public static string NewHome()
+        public static string NewHome(string profile = null)
         {
             string home = Path.Combine(Path.GetTempPath(), "okf-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(home, "Documents"));
             Environment.SetEnvironmentVariable("HOME", home);
+            if (profile != null)
+                File.WriteAllText(Path.Combine(home, "Documents", "s_kf.sav"), profile);
             return Path.Combine(home, "Documents");
+        }
+
+        /// <summary>A profile line of s_kf.sav with the given name, games played, world level and rating flags.</summary>
+        public static string Profile(string name = "ANNA", int games = 0, int worldLevel = 0, int opinion = 0, int menuOpinion = 0) =>
+            $"{name}#3#1#7#0#0#0#{games}#{opinion}#0#{worldLevel}#1#0#1#1#en#{menuOpinion}";
+
+        /// <summary>The game started with a named profile, past the intro, in the menu.</summary>
+        public static GameRun InMenu()
+        {
+            GameRun run = new GameRun();
+            run.Until(() => GameState.stateGame == GameState.StateGame.MainMenu);
+            run.Frame(2);
+            return run;
         }
 
         public readonly OkraglaFortuna Game;
@@ -129,6 +147,12 @@ namespace OkraglaFortuna.Tests
 
         public void Tap(Rectangle r) => Tap(r.Center.ToVector2());
 
+        /// <summary>Taps the point the game keeps in one of its position fields.</summary>
+        public void Tap(string field) => Tap(Get<Vector2>(field));
+
+        /// <summary>Taps the button drawn with bk4/bk5 at buttonAnuluj1 (forward, confirm, cancel).</summary>
+        public void Forward() => Tap(Get<Vector2>("buttonAnuluj1") + new Vector2(100, 20));
+
         /// <summary>A finger pressed at one point, dragged to another and lifted.</summary>
         public void Swipe(Vector2 from, Vector2 to)
         {
@@ -151,6 +175,94 @@ namespace OkraglaFortuna.Tests
             back.Press(false);
             Frame(2);
         }
+
+        static readonly FazaState.State[] spinning = { FazaState.State.WjazdKreciola, FazaState.State.Kreciol, FazaState.State.KreciolWynik, FazaState.State.Zakrecone, FazaState.State.ZjazdKreciola };
+
+        /// <summary>Taps the spin button, swipes the wheel and waits until it has slid away.</summary>
+        public void Spin()
+        {
+            Tap(Get<Vector2>("button2"));
+            Until(() => FazaState.state == FazaState.State.Kreciol);
+            Swipe(new Vector2(100, 1000), new Vector2(600, 1000));
+            Until(() => Array.IndexOf(spinning, FazaState.state) < 0, 30);
+        }
+
+        /// <summary>Taps a letter on keyboard 1 (consonants), 2 (vowels) or 3 (the full one).</summary>
+        public void Key(int keyboard, string letter)
+        {
+            foreach (object k in Get<System.Collections.ArrayList>("alKeys_" + keyboard))
+            {
+                if ((string)KeyField(k, "key") != letter) continue;
+                Vector2 p = (Vector2)KeyField(k, "position");
+                Tap(p + new Vector2((float)KeyField(k, "width"), (float)KeyField(k, "height")) / 2);
+                return;
+            }
+            Assert.Fail("no key " + letter);
+        }
+
+        static object KeyField(object key, string name) => key.GetType().GetField(name).GetValue(key);
+
+        /// <summary>The players of the game under way.</summary>
+        public Tools.Gracz Player(int i) => (Tools.Gracz)Get<System.Collections.ArrayList>("telefonGracze")[i];
+
+        /// <summary>The letters of the phrase still hidden on the board, in board order.</summary>
+        public string Hidden()
+        {
+            string phrase = Get<string>("aktHaslo"), board = Get<string>("ukrHaslo"), hidden = "";
+            for (int i = 0; i < phrase.Length; i++)
+                if (board[i] == ' ') hidden += phrase[i];
+            return hidden;
+        }
+
+        /// <summary>Spins until the wheel gives points and the consonant keyboard shows.</summary>
+        public void SpinForPoints()
+        {
+            do Spin(); while (FazaState.state != FazaState.State.Spolgloska);
+        }
+
+        /// <summary>Solves by typing the hidden letters into the board and confirming.</summary>
+        public void Solve()
+        {
+            Tap(Get<Vector2>("button3"));
+            Assert.Equal(FazaState.State.Rozwiazanie, FazaState.state);
+            foreach (char c in Hidden())
+                Key(3, c.ToString());
+            Tap(Get<Vector2>("buttonAnuluj1") + new Vector2(100, 20));
+        }
+
+        /// <summary>A consonant still hidden in the phrase, or one the phrase lacks.</summary>
+        public string Consonant(bool inPhrase)
+        {
+            string phrase = Get<string>("aktHaslo"), chosen = Get<string>("wybraneLitery");
+            return Get<string>("spolgloski").First(c => chosen.IndexOf(c) < 0 && (phrase.IndexOf(c) >= 0) == inPhrase).ToString();
+        }
+
+        /// <summary>Plays the user's turn through: points, a consonant of the phrase, the solution.</summary>
+        public void WinRound()
+        {
+            SpinForPoints();
+            Key(1, Consonant(true));
+            Until(() => FazaState.state == FazaState.State.WyborAkcji);
+            Solve();
+        }
+
+        static Process server;
+
+        /// <summary>Points the connection check at the stand-in server, which answers 200.</summary>
+        public static void Online()
+        {
+            if (server == null)
+            {
+                string root = AppContext.BaseDirectory;
+                while (!File.Exists(Path.Combine(root, "OkraglaFortuna.csproj"))) root = Path.GetDirectoryName(root);
+                server = Process.Start(new ProcessStartInfo("python3", Path.Combine(root, "stubs", "Internet", "server.py") + " 18642"));
+                Thread.Sleep(1000);
+            }
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:18642");
+        }
+
+        /// <summary>Points the connection check at a closed port, as when there is no network.</summary>
+        public static void Offline() => WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
 
         public void Dispose()
         {
