@@ -137,12 +137,12 @@ namespace OkraglaFortuna.Tests
         static MouseState Mouse(Vector2 p, ButtonState left) => new MouseState((int)p.X, (int)p.Y, 0, left, ButtonState.Released, ButtonState.Released, ButtonState.Released, ButtonState.Released);
 
         /// <summary>A finger's tap: pressed at p, then released there.</summary>
-        public void Tap(Vector2 p)
+        public void Tap(Vector2 p, int framesAfter = 2)
         {
             touch.Feed(Mouse(p, ButtonState.Pressed));
             Frame(2);
             touch.Feed(Mouse(p, ButtonState.Released));
-            Frame(2);
+            Frame(framesAfter);
         }
 
         public void Tap(Rectangle r) => Tap(r.Center.ToVector2());
