@@ -1,5 +1,5 @@
-using System.IO;
 using System.Linq;
+using Microsoft.Xna.Framework.Media;
 using Xunit;
 
 namespace OkraglaFortuna.Tests
@@ -17,6 +17,9 @@ namespace OkraglaFortuna.Tests
                     Assert.Equal(GameState.StateGame.Intro, GameState.stateGame);
                     Assert.Equal(720, run.Game.GraphicsDevice.Viewport.Width);
                     Assert.Equal(1280, run.Game.GraphicsDevice.Viewport.Height);
+                    // The logo fades in from black, then out again.
+                    run.Until(() => run.Get<float>("mAlphaValue") == 0);
+                    Assert.Equal(GameState.StateGame.Intro, GameState.stateGame);
                     run.Until(() => GameState.stateGame != GameState.StateGame.Intro);
                     Assert.Equal(GameState.StateGame.SetAvatar, GameState.stateGame);
                 }
@@ -28,12 +31,12 @@ namespace OkraglaFortuna.Tests
         {
             GameRun.OnGameThread(() =>
             {
-                string documents = GameRun.NewHome();
-                File.WriteAllText(Path.Combine(documents, "s_kf.sav"), "ANNA#3#1#7#0#0#0#0#0#0#0#1#0#1#1#en#0");
+                GameRun.NewHome(GameRun.Profile());
                 using (GameRun run = new GameRun())
                 {
                     run.Until(() => GameState.stateGame != GameState.StateGame.Intro);
                     Assert.Equal(GameState.StateGame.MainMenu, GameState.stateGame);
+                    Assert.Equal(MediaState.Playing, MediaPlayer.State);
                 }
             });
         }
