@@ -89,14 +89,14 @@ namespace OkraglaFortuna
             {
                 SpriteFrame flaga = menuTex.Sprite(jezyki[i]);
                 Vector2 pos = new Vector2(60 + i % 4 * 160, 230 + i / 4 * 150);
-                buttonChLang[i].x = (pos * Settings.ScreenScale + Settings.ScreenCenterVector).X;
-                buttonChLang[i].y = (pos * Settings.ScreenScale + Settings.ScreenCenterVector).Y;
+                Vector2 ekran = pos * Settings.ScreenScale + Settings.ScreenCenterVector;
+                buttonChLang[i].x = ekran.X;
+                buttonChLang[i].y = ekran.Y;
                 buttonChLang[i].w = (int)flaga.Size.X;
                 buttonChLang[i].h = (int)flaga.Size.Y;
                 buttonChLang[i].js = jezyki[i];
                 buttonChLang[i].scale = 1.5f * Settings.ScreenScale;
-                spriteRender.DrawScale(flaga, new Vector2(buttonChLang[i].x, buttonChLang[i].y),
-                                       new Vector2(buttonChLang[i].scale, buttonChLang[i].scale), Color.White);
+                spriteRender.DrawScale(flaga, ekran, new Vector2(buttonChLang[i].scale, buttonChLang[i].scale), Color.White);
                 DrawTextCenter(spriteBatch, latoFontBold, jezyki[i].ToUpper(), pos.X + flaga.Size.X * 0.75f, pos.Y + flaga.Size.Y * 1.5f + 5, 0.4f,
                                jezyki[i] == language ? Color.Yellow : Color.White);
             }
