@@ -126,14 +126,6 @@ namespace OkraglaFortuna.Tests
             }
         }
 
-        /// <summary>Steps frames for about the given seconds.</summary>
-        public void Wait(double seconds)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (DateTime.Now < end)
-                Frame();
-        }
-
         static MouseState Mouse(Vector2 p, ButtonState left) => new MouseState((int)p.X, (int)p.Y, 0, left, ButtonState.Released, ButtonState.Released, ButtonState.Released, ButtonState.Released);
 
         /// <summary>A finger's tap: pressed at p, then released there.</summary>

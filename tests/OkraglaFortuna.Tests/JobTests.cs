@@ -178,8 +178,8 @@ namespace OkraglaFortuna.Tests
         /// <summary>Starts a hot-seat game of ANNA and BOB from the saved player list.</summary>
         static GameRun HotSeat()
         {
-            GameRun.NewHome(GameRun.Profile());
-            File.WriteAllText(Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), "s_gt.sav"), "2#ANNA#3#k#BOB#4#m");
+            string documents = GameRun.NewHome(GameRun.Profile());
+            File.WriteAllText(Path.Combine(documents, "s_gt.sav"), "2#ANNA#3#k#BOB#4#m");
             GameRun run = GameRun.InMenu();
             run.Tap("button4");
             run.Frame(2);
