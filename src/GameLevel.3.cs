@@ -317,7 +317,6 @@ partial class GameLevel : DrawableGameComponent
             cPointerMove = false;
             odgadnietaSpolgloska = false;
             brakSpolglosek = false;
-            SaveProgress(1);
             FazaState.state = FazaState.State.WyborAkcji;
             odS = "";
             doS = "";
@@ -346,6 +345,7 @@ partial class GameLevel : DrawableGameComponent
 
             // The next phrase is prepared only after ktHaslo has been advanced and saved.
             PrzygotowaniaHasla();
+            SaveProgress(1);
             // nextAutomat applies to one round only and is cleared after use.
             if (nextAutomat)
             {

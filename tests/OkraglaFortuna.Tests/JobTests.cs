@@ -376,6 +376,23 @@ namespace OkraglaFortuna.Tests
                     Assert.Equal(3, run.Get<ArrayList>("telefonGracze").Count);
                     Assert.Equal("ANNA", run.Player(0).imie);
                     Assert.Equal(Tools.RodzajGracza.komputer, run.Player(2).gracz);
+
+                    // Left again as a new training game's second round begins.
+                    run.Back();
+                    run.Tap(run.Get<Rectangle>("buttonConfirmOk"));
+                    run.Tap("button3");
+                    phrase = run.Get<string>("aktHaslo");
+                    run.WinRound();
+                    run.Until(() => Turn(run, 0) && run.Get<int>("ktRunda") == 1);
+                    run.Back();
+                    run.Tap(run.Get<Rectangle>("buttonConfirmOk"));
+                }
+                using (GameRun run = GameRun.InMenu())
+                {
+                    run.Tap(run.Get<Rectangle>("buttonConfirmOk"));
+                    Assert.Equal(1, run.Get<int>("ktRunda"));
+                    Assert.NotEqual(phrase, run.Get<string>("aktHaslo"));
+                    Assert.Contains(" ", run.Get<string>("ukrHaslo"));
                 }
             });
         }
