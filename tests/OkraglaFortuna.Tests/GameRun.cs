@@ -206,10 +206,14 @@ namespace OkraglaFortuna.Tests
             return hidden;
         }
 
-        /// <summary>Spins until the wheel gives points and the consonant keyboard shows.</summary>
+        /// <summary>Makes every sector of the wheel in play pay, spins once and checks that the consonant keyboard shows.</summary>
         public void SpinForPoints()
         {
-            do Spin(); while (FazaState.state != FazaState.State.Spolgloska);
+            int[] sectors = Get<int[]>("koloKasa");
+            for (int i = 0; i < sectors.Length; i++)
+                if (sectors[i] < 1) sectors[i] = 100;
+            Spin();
+            Assert.Equal(FazaState.State.Spolgloska, FazaState.state);
         }
 
         /// <summary>Solves by typing the hidden letters into the board and confirming.</summary>
