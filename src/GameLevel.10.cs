@@ -718,10 +718,10 @@ void Krecenie(GameTime gameTime)
 	//sprawdź czi już puścił
 
 	Vector2 tmp2=TouchSelectMove(new Rectangle(0,0,(int)(maxWidth*Settings.ScreenScale),(int)(maxHeight*Settings.ScreenScale)),TouchLocationState.Released);
-	if(tmp2!=new Vector2(-1,-1))
+	// Only a release that ends a recorded drag counts: a spin clears cPointerMove, and only a new
+	// press starts a new sample list.
+	if(cPointerMove&&tmp2!=new Vector2(-1,-1))
 	{
-		// Assumes alPointerMove already holds at least one sample; a release seen before any press
-		// was recorded would index an empty or missing list.
 		PointerMove p1=(PointerMove)alPointerMove[0];
 		PointerMove p2=(PointerMove)alPointerMove[alPointerMove.Count-1];	
 		// A release only starts a spin when the drag moved right by more than 5 scaled units from

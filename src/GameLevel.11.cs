@@ -603,11 +603,11 @@ namespace OkraglaFortuna
 
                             if (plec == 0)
                             {
-                                gr2.imie = imieM[rand.Next(0, imieM.Count - 1)].ToString();
+                                gr2.imie = imieM[rand.Next(0, imieM.Count)].ToString();
                             }
                             else
                             {
-                                gr2.imie = imieW[rand.Next(0, imieW.Count - 1)].ToString();
+                                gr2.imie = imieW[rand.Next(0, imieW.Count)].ToString();
                             }
 
                             // Random.Next(1, 9) yields avatars 1 to 8. The reroll keeps each
@@ -760,7 +760,7 @@ namespace OkraglaFortuna
                     {
                         if (GameState.stateGame == GameState.StateGame.MainMenu && cLanguage)
                         {
-                            if (TouchSelect(new Rectangle((int)buttonOpExit.X, (int)buttonOpExit.Y, (int)(opcjeTex.Sprite("op0").Size.X * opcScale), (int)(opcjeTex.Sprite("op0").Size.Y * Settings.ScreenScale)), TouchLocationState.Released, TouchLocationState.Released))
+                            if (TouchSelect(new Rectangle((int)buttonOpExit.X, (int)buttonOpExit.Y, (int)(opcjeTex.Sprite("op0").Size.X * opcScale), (int)(opcjeTex.Sprite("op0").Size.Y * opcScale)), TouchLocationState.Released, TouchLocationState.Released))
                             {
                                 cLanguage = false;
                                 cOpcje = true;

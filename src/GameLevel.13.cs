@@ -131,11 +131,11 @@ namespace OkraglaFortuna
 
                     if (ktoraPlec == 0)
                     {
-                        gracz2.imie = this.imieM[r_1.Next(0, this.imieM.Count - 1)].ToString();
+                        gracz2.imie = this.imieM[r_1.Next(0, this.imieM.Count)].ToString();
                     }
                     else
                     {
-                        gracz2.imie = this.imieW[r_1.Next(0, this.imieW.Count - 1)].ToString();
+                        gracz2.imie = this.imieW[r_1.Next(0, this.imieW.Count)].ToString();
                     }
 
                     // Random.Next(1, 9) yields 1 to 8. At most two values are excluded, so the

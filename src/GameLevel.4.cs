@@ -379,13 +379,13 @@ namespace OkraglaFortuna
                     imieM.Add("Matěj");
                     imieM.Add("Josef");
                     imieM.Add("Václav");
-                    imieM.Add("Štìpán");
+                    imieM.Add("Štěpán");
                     imieM.Add("Jirka");
                     imieM.Add("Adam");
-                    imieM.Add("Zdenìk");
+                    imieM.Add("Zdeněk");
                     imieM.Add("Kryštof");
-                    imieM.Add("Matìj");
-                    imieM.Add("Vojtìch");
+                    imieM.Add("Matěj");
+                    imieM.Add("Vojtěch");
                     imieM.Add("Zdenek");
                     imieM.Add("Vašek");
                     imieM.Add("Ondřej");
@@ -468,7 +468,7 @@ namespace OkraglaFortuna
 
                     // The literal is already in capitals, so ToUpper returns "TUR" unchanged.
                     lng_world = "TUR".ToUpper();
-                    lng_world_city = new string[] { "Berlin", "Madrid", "Rom", "Paris", "Wien", "Bukarest", "Warszawa", "Hamburg", "Budapest", "Barcelona", "München", "Milano", "Prag", "Sofia", "Köln", "Napoli", "Stockholm", "Torino", "Marseille", "Amsterdam", "Zagreb", "Valencia", "Krakow", " Frankfurt", "Sevilla", "Łódź", "Palermo", "Zaragoza", "Athen", "Helsinki", "Wrocław", "Riga", "Rotterdam", "Stuttgart", "Düsseldorf", "København ", "Gøteborg", "Dortmund", "Essen", "Leipzig", "Genova", "Malaga", "Bremen", "Dublin", "Dresden", "Poznań", "Vilnius", "Hannover", "Haag", "Antwerpen", "Nürnberg", "Lyon", "Lissabon", "Duisburg", "Toulouse", "Gdańsk", "Murcia", "Tallinn", "Palma de Mallorca", "Bratislava", "Brno", "Szczecin", "Las Palmas", "Bologna", "Firenze", "Iasi", "Plovdiv", "Bochum", "Wuppertal", "Bydgoszcz", "Utrecht", "Bilbao", "Dejligt", "Lublin", "Varna", "Bielefeld", "Alicante", "Cordoba", "Bonn", "Cluj - Napoca", "Bari", "Timisoara", "Thessaloniki", "Münster" };
+                    lng_world_city = new string[] { "Berlin", "Madrid", "Rom", "Paris", "Wien", "Bukarest", "Warszawa", "Hamburg", "Budapest", "Barcelona", "München", "Milano", "Prag", "Sofia", "Köln", "Napoli", "Stockholm", "Torino", "Marseille", "Amsterdam", "Zagreb", "Valencia", "Krakow", " Frankfurt", "Sevilla", "Łódź", "Palermo", "Zaragoza", "Athen", "Helsinki", "Wrocław", "Riga", "Rotterdam", "Stuttgart", "Düsseldorf", "København ", "Gøteborg", "Dortmund", "Essen", "Leipzig", "Genova", "Malaga", "Bremen", "Dublin", "Dresden", "Poznań", "Vilnius", "Hannover", "Haag", "Antwerpen", "Nürnberg", "Lyon", "Lissabon", "Duisburg", "Toulouse", "Gdańsk", "Murcia", "Tallinn", "Palma de Mallorca", "Bratislava", "Brno", "Szczecin", "Las Palmas", "Bologna", "Firenze", "Iasi", "Plovdiv", "Bochum", "Wuppertal", "Bydgoszcz", "Utrecht", "Bilbao", "Nice", "Lublin", "Varna", "Bielefeld", "Alicante", "Cordoba", "Bonn", "Cluj - Napoca", "Bari", "Timisoara", "Thessaloniki", "Münster" };
                     lng_ads_ok = "Annoncer fjernet";
                     lng_ads_nook = "Købsfejl";
                     lng_ads_wait = "Afventer Betaling";
@@ -665,7 +665,7 @@ namespace OkraglaFortuna
                     lng_rateapp_panel_nope_button = "ΟΧΙ#ΤΟΣΟ";
 
                     lng_world = "περιοδεία".ToUpper();
-                    lng_world_city = new string[] { @"Μιλάνο", "Πράγα", "Σόφια", "Κολωνία", "Νάπολη", "Στοκχόλμη", "Τορίνο", "Μασσαλία", "Άμστερνταμ", "Ζάγκρεμπ", "Βαλένθια", "Κρακοβία", "Φρανκφούρτη", "Σεβίλλη", "Łódź", "Παλέρμο", "Σαραγόσα", "Αθήνα", "Ελσίνκι", "Βρότσλαβ", "Ρίγα", "Ρότερνταμ", "Στουτγάρδη", "Ντίσελντορφ", "Κοπεγχάγη", "Γκέτεμποργκ", "Ντόρτμουντ", "Έσσεν", "Λειψία", "Γένοβα", "Μάλαγκα", "Βρέμη", "Δουβλίνο", "Δρέσδη", "Πόζναν", "Βίλνιους", "Ανόβερο", "Η Χάγη", "Αμβέρσα", "Νυρεμβέργη", "Λυών", "Λισαβόνα", "Duisburg", "Τουλούζη", "Gdańsk", "Murcia", "Tallinn", "Palma de Mallorca", "Bratislava", "Μπρνο", "Στσετσιν", "Λας Πάλμας", "Μπολόνια", "Φλωρεντία", "Ιάσι", "Πλόβντιβ", "Μπόχουμ", "Βούπερταλ", "Μπίντγκος", "Ουτρέχτη", "Μπιλμπάο", "Ωραία", "Λούμπλιν", "Βάρνα", "Μπίελεφελντ", "Αλικάντε", "Κόρδοβα", "Βόννη", "Κλουζ - Ναπόκα", "Μπάρι", "Τιμισοάρα", "Θεσσαλονίκη", "Μούνστερ" };
+                    lng_world_city = new string[] { @"Βερολίνο", "Μαδρίτη", "Ρώμη", "Παρίσι", "Βιέννη", "Βουκουρέστι", "Βαρσοβία", "Αμβούργο", "Βουδαπέστη", "Βαρκελώνη", "Μόναχο", "Μιλάνο", "Πράγα", "Σόφια", "Κολωνία", "Νάπολη", "Στοκχόλμη", "Τορίνο", "Μασσαλία", "Άμστερνταμ", "Ζάγκρεμπ", "Βαλένθια", "Κρακοβία", "Φρανκφούρτη", "Σεβίλλη", "Łódź", "Παλέρμο", "Σαραγόσα", "Αθήνα", "Ελσίνκι", "Βρότσλαβ", "Ρίγα", "Ρότερνταμ", "Στουτγάρδη", "Ντίσελντορφ", "Κοπεγχάγη", "Γκέτεμποργκ", "Ντόρτμουντ", "Έσσεν", "Λειψία", "Γένοβα", "Μάλαγκα", "Βρέμη", "Δουβλίνο", "Δρέσδη", "Πόζναν", "Βίλνιους", "Ανόβερο", "Η Χάγη", "Αμβέρσα", "Νυρεμβέργη", "Λυών", "Λισαβόνα", "Duisburg", "Τουλούζη", "Gdańsk", "Murcia", "Tallinn", "Palma de Mallorca", "Bratislava", "Μπρνο", "Στσετσιν", "Λας Πάλμας", "Μπολόνια", "Φλωρεντία", "Ιάσι", "Πλόβντιβ", "Μπόχουμ", "Βούπερταλ", "Μπίντγκος", "Ουτρέχτη", "Μπιλμπάο", "Νίκαια", "Λούμπλιν", "Βάρνα", "Μπίελεφελντ", "Αλικάντε", "Κόρδοβα", "Βόννη", "Κλουζ - Ναπόκα", "Μπάρι", "Τιμισοάρα", "Θεσσαλονίκη", "Μούνστερ" };
 
                     lng_ads_ok = "Οι διαφημίσεις#καταργήθηκαν";
                     lng_ads_nook = "Σφάλμα αγοράς";
@@ -853,7 +853,7 @@ namespace OkraglaFortuna
                     lng_gameroom_spin_button = "GIRAR";
                     lng_gameroom_no_consonants = "NO#HAY#CONSONANTES";
                     lng_gameroom_solve_button = "SOLUCIÓN";
-                    lng_gameroom_choose_letter = "DI UNA VOCAL";
+                    lng_gameroom_choose_letter = "DI UNA CONSONANTE";
                     lng_gameroom_buy_vowel = "COMPRA UNA VOCAL";
                     lng_gameroom_solve_panel = "AVERIGUA LA PALABRA";
                     lng_gameroom_forward_button = "SIGUIENTE";
@@ -1668,8 +1668,8 @@ namespace OkraglaFortuna
                     lng_no_internet_panel = @"Žiadne internetové#spojenie.";
                     //rateapp panel
                     lng_rateapp_panel = "AKO SA TI";
-                    lng_rateapp_panel_great_button_1 = "HODNOTÍM JU";
-                    lng_rateapp_panel_great_button_2 = "VÝBORNE";
+                    lng_rateapp_panel_great_button_1 = "VÝBORNE";
+                    lng_rateapp_panel_great_button_2 = "HODNOTÍM JU";
                     lng_rateapp_panel_nope_button = "BOLO TO UŽ#AJ LEPŠIE";
 
                     // ToUpper keeps the accent: "turné" becomes "TURNÉ".
@@ -1690,8 +1690,8 @@ namespace OkraglaFortuna
                     imieM.Add("Sebastian");
                     imieM.Add("Thomas");
                     imieM.Add("Luis");
-                    imieM.Add("Bartolomìj");
-                    imieM.Add("Bedoich");
+                    imieM.Add("Bartoloměj");
+                    imieM.Add("Bedřich");
                     imieM.Add("Bedrisek");
                     imieM.Add("Blažej");
                     imieM.Add("Bohumír");
@@ -1700,7 +1700,7 @@ namespace OkraglaFortuna
                     imieM.Add("Ignác");
                     imieM.Add("Imrich");
                     imieM.Add("Kravino");
-                    imieM.Add("Kajíèk");
+                    imieM.Add("Kajíček");
                     imieM.Add("Honza");
                     imieM.Add("Havel");
 
@@ -1714,17 +1714,17 @@ namespace OkraglaFortuna
                     imieW.Add("Sofia");
                     imieW.Add("Viktoria");
                     imieW.Add("Aigneis");
-                    imieW.Add("Alžbìta");
-                    imieW.Add("Barèinka");
+                    imieW.Add("Alžběta");
+                    imieW.Add("Barčinka");
                     imieW.Add("Bohumila");
                     imieW.Add("Bronislava");
                     imieW.Add("Dalenka");
                     imieW.Add("Evinka");
                     imieW.Add("Irenka");
                     imieW.Add("Jarka");
-                    imieW.Add("Jindoiska");
-                    imieW.Add("Jioina");
-                    imieW.Add("Kateoina");
+                    imieW.Add("Jindřiška");
+                    imieW.Add("Jiřina");
+                    imieW.Add("Kateřina");
                     imieW.Add("Ladislava");
                     imieW.Add("Kveta");
 

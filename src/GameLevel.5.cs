@@ -437,9 +437,9 @@ partial class GameLevel : DrawableGameComponent
             Tools.Gracz p2;
             p2.gracz = Tools.RodzajGracza.komputer;
             if (sex == 0)
-                p2.imie = imieM[los.Next(0, imieM.Count - 1)].ToString();
+                p2.imie = imieM[los.Next(0, imieM.Count)].ToString();
             else
-                p2.imie = imieW[los.Next(0, imieW.Count - 1)].ToString();
+                p2.imie = imieW[los.Next(0, imieW.Count)].ToString();
             // Avatars are drawn from 1..8. The loop excludes the player's avatar and the previous
             // computer's avatar, so the two opponents never share one.
             p2.kt = los.Next(1, 9);
@@ -580,9 +580,8 @@ partial class GameLevel : DrawableGameComponent
         if (p.Count > 0)
         {
             var los = new Random();
-            // Next's upper bound is exclusive, so the last candidate in p is never picked unless
-            // it is the only one.
-            var x = (float)los.Next(0, p.Count - 1);
+            // Next's upper bound is exclusive, so any candidate in p can be picked.
+            var x = (float)los.Next(0, p.Count);
             var czy = p[(int)x];
             SprawdzSpolgloske(czy);
             automatLitera = czy;
@@ -618,7 +617,7 @@ partial class GameLevel : DrawableGameComponent
         if (p.Count > 0)
         {
             var los = new Random();
-            var x = (float)los.Next(0, p.Count - 1);
+            var x = (float)los.Next(0, p.Count);
             var czy = p[(int)x];
             SprawdzSpolgloske(czy);
             automatLitera = czy;
@@ -653,7 +652,7 @@ partial class GameLevel : DrawableGameComponent
         if (p.Count > 0)
         {
             var los = new Random();
-            var x = (float)los.Next(0, p.Count - 1);
+            var x = (float)los.Next(0, p.Count);
             var czy = p[(int)x];
             SprawdzSamogloske(czy);
             automatLitera = czy;
@@ -688,7 +687,7 @@ partial class GameLevel : DrawableGameComponent
         if (p.Count > 0)
         {
             var los = new Random();
-            var x = (float)los.Next(0, p.Count - 1);
+            var x = (float)los.Next(0, p.Count);
             var czy = p[(int)x];
             SprawdzSamogloske(czy);
             automatLitera = czy;

@@ -30,8 +30,8 @@ namespace OkraglaFortuna
 
             Vector2 keybBoardPosition = new Vector2(0, keyBoardPosY);
 
-            // The solve panel gets a background three times as tall (scale 6 instead of 2),
-            // presumably to fit more key rows.
+            // The solve panel starts higher, so its background is 1.5 times as tall (scale 6
+            // instead of 4) to reach the bottom of the screen.
             int wys = 4;
             if (kt == 3)
             {

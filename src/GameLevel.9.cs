@@ -570,7 +570,7 @@ namespace OkraglaFortuna
             posVowel = new Vector2(maxWidth / 2, wyysokoscMenu + 175 + 75) * Settings.ScreenScale + Settings.ScreenCenterVector;
             posVowel.X -= lengthVowel.X / 2;
             // With no consonants left, spin is dimmed and the no-consonants message is shown under
-            // it. The text is split on '#' into lines 45 px apart.
+            // it. The text is split on '#' into lines 45 units apart.
             if (brakSpolglosek)
             {
                 colorButton=new Color(asxTemp3, asxTemp3, asxTemp3, asxTemp3);
@@ -581,9 +581,9 @@ namespace OkraglaFortuna
                     // ScreenScale is applied after centring on the line below.
                     lengthVowel = new Vector2(latoFontBold.MeasureString(words[i]).X * lngSize, 0f);
                     float posX = ((float)maxWidth / 2f - lengthVowel.X / 2f) * Settings.ScreenScale + Settings.ScreenCenterVector.X;
-                    // This Y is already in screen pixels (posVowel is scaled), so adding 90 and
-                    // i*45 unscaled moves lines by fixed pixels, not scaled units.
-                    float posY = posVowel.Y + i*45 + 90;
+                    // posVowel is already in screen pixels, so the 90 and i*45 units are scaled
+                    // before they are added.
+                    float posY = posVowel.Y + (i*45 + 90) * Settings.ScreenScale;
                     spriteBatch.DrawString(
                     latoFontBold,
                     words[i],
@@ -661,9 +661,7 @@ namespace OkraglaFortuna
             if (bb.gracz == Tools.RodzajGracza.komputer) czyPokazacPASS = true;
             if (czyPokazacPASS == true)
             {
-                // ScreenCenterVector.X is added before scaling and added again after it, so the
-                // pass button's X depends on the screen offset twice.
-                buttonPass = new Vector2(maxWidth + Settings.ScreenCenterVector.X - 200, wyysokoscMenu-75) * Settings.ScreenScale + Settings.ScreenCenterVector;
+                buttonPass = new Vector2(maxWidth - 200, wyysokoscMenu-75) * Settings.ScreenScale + Settings.ScreenCenterVector;
                 spriteRender.DrawScale(
                     buttonsTex.Sprite("btnpass"),
                     buttonPass,

@@ -57,10 +57,11 @@ namespace OkraglaFortuna
 
             var dataLines = this.ReadDataFile(dataFileName);
             var spriteSheet = new SpriteSheet();
-            // Blank lines and lines starting with # are skipped. Every other line is
-            // name;rotated;x;y;w;h;sizeW;sizeH;pivotX;pivotY, where rotated is 1 for true.
+            // Blank lines (a lone \r of a CRLF file among them) and lines starting with # are
+            // skipped. Every other line is name;rotated;x;y;w;h;sizeW;sizeH;pivotX;pivotY, where
+            // rotated is 1 for true.
             var frameRows = dataLines
-                .Where(row => !string.IsNullOrEmpty(row) && !row.StartsWith("#"))
+                .Where(row => !string.IsNullOrWhiteSpace(row) && !row.StartsWith("#"))
                 .Select(row => row.Split(';'));
 
             foreach (var frameRow in frameRows)

@@ -172,6 +172,15 @@ namespace OkraglaFortuna.Tests
                     Assert.Equal(GameState.StateGame.World, GameState.stateGame);
                     Assert.Equal(won ? 10 : 9, Tools.LoadGame().sLevel);
                 }
+
+                // The Greek map of the third world names all its cities.
+                GameRun.NewHome("ANNA#3#1#7#0#0#0#0#0#2#0#1#0#1#1#el#0");
+                using (GameRun run = GameRun.InMenu())
+                {
+                    run.Tap("button2");
+                    run.Frame(2);
+                    Assert.Equal(GameState.StateGame.World, GameState.stateGame);
+                }
             });
         }
 
@@ -201,6 +210,10 @@ namespace OkraglaFortuna.Tests
                     run.Until(() => FazaState.state == FazaState.State.Kreciol);
                     run.Swipe(new Vector2(100, 1000), new Vector2(600, 1000));
                     Assert.True(run.Get<float>("kreciol") > 0);
+                    // A tap while the wheel turns does not spin it again.
+                    run.Until(() => run.Get<float>("kreciol") < 0.001f);
+                    run.Tap(new Vector2(360, 300));
+                    Assert.True(run.Get<float>("kreciol") < 0.001f);
                     run.Until(() => FazaState.state == FazaState.State.KreciolWynik, 30);
                     int points = run.Get<int[]>("koloKasa")[(int)run.Call("KtoryWynik")];
                     run.Until(() => FazaState.state != FazaState.State.KreciolWynik && FazaState.state != FazaState.State.Zakrecone && FazaState.state != FazaState.State.ZjazdKreciola, 30);

@@ -185,7 +185,7 @@ namespace OkraglaFortuna.Tests
                             png.SaveAsPng(f, 4, 4);
                         SpriteSheetLoader loader = new SpriteSheetLoader(run.Game.Content, run.Game.GraphicsDevice);
 
-                        string rows = "# frames\n#hidden;0;0;0;1;1;1;1;0;0\n\nplain;0;1;2;30;40;30;40;0.5;0.25\nturned;1;10;20;30;40;40;30;0.25;0.75\r\n";
+                        string rows = "# frames\n#hidden;0;0;0;1;1;1;1;0;0\n\n\r\nplain;0;1;2;30;40;30;40;0.5;0.25\nturned;1;10;20;30;40;40;30;0.25;0.75\r\n";
                         File.WriteAllText(data, rows);
                         Assert.True(loader.Load("ruletest.png").IsExist("turned"));
 
