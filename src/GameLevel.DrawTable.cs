@@ -37,7 +37,7 @@ namespace OkraglaFortuna
             float ratioTbl = 100f * sizeTbl / tableTex.Sprite("tbl1").Size.X / 100f;
             // Row height follows the sprite's aspect ratio, so rows stay stacked without gaps
             // whatever the screen width.
-            float heighTbl = tableTex.Sprite("tbl1").Size.Y * ratioTbl;
+            float heightTbl = tableTex.Sprite("tbl1").Size.Y * ratioTbl;
             String nazwaTbl;
             // The text must hold at least four '|'-separated rows; fewer makes allWords[1..3]
             // throw.
@@ -177,9 +177,9 @@ namespace OkraglaFortuna
                 {
                     nazwaTbl = "tbl1";
                 }
-                // Each row below the first is shifted down by one more heighTbl.
+                // Each row below the first is shifted down by one more heightTbl.
                 spriteRender.DrawScale(tableTex.Sprite(nazwaTbl),
-                    new Vector2(i * sizeTbl, posY * Settings.ScreenScale + heighTbl), new Vector2(ratioTbl, ratioTbl), Color.White, 0f, SpriteEffects.None);
+                    new Vector2(i * sizeTbl, posY * Settings.ScreenScale + heightTbl), new Vector2(ratioTbl, ratioTbl), Color.White, 0f, SpriteEffects.None);
 
                 if (isHack)
                 {
@@ -190,7 +190,7 @@ namespace OkraglaFortuna
                             latoFontBoldC.MeasureString(c1.ToString()).X * Settings.ScreenScale * 0.6f,
                             latoFontBoldC.MeasureString(c1.ToString()).Y * Settings.ScreenScale * 0.6f);
 
-                        Vector2 pos1 = new Vector2(i * sizeTbl, posY * Settings.ScreenScale + heighTbl);
+                        Vector2 pos1 = new Vector2(i * sizeTbl, posY * Settings.ScreenScale + heightTbl);
                         pos1.X += tableTex.Sprite(nazwaTbl).Size.X * ratioTbl / 2f;
                         pos1.X -= size1.X / 2f;
                         pos1.Y += tableTex.Sprite(nazwaTbl).Size.Y * ratioTbl / 2f;
@@ -214,7 +214,7 @@ namespace OkraglaFortuna
                     Vector2 size = new Vector2(
                         latoFontBoldC.MeasureString(c.ToString()).X * Settings.ScreenScale * 0.6f,
                         latoFontBoldC.MeasureString(c.ToString()).Y * Settings.ScreenScale * 0.6f);
-                    Vector2 pos = new Vector2(i * sizeTbl, posY * Settings.ScreenScale + heighTbl);
+                    Vector2 pos = new Vector2(i * sizeTbl, posY * Settings.ScreenScale + heightTbl);
                     pos.X += tableTex.Sprite(nazwaTbl).Size.X * ratioTbl / 2f;
                     pos.X -= size.X / 2f;
                     pos.Y += tableTex.Sprite(nazwaTbl).Size.Y * ratioTbl / 2f;
@@ -240,7 +240,7 @@ namespace OkraglaFortuna
                         if (c.ToString() == "3") nazwaTblHr = "tblhr3";
                         spriteRender.DrawScale(
                         tableTex.Sprite(nazwaTblHr),
-                        new Vector2(i * sizeTbl, posY * Settings.ScreenScale + heighTbl),
+                        new Vector2(i * sizeTbl, posY * Settings.ScreenScale + heightTbl),
                         new Vector2(ratioTbl, ratioTbl),
                         Color.White,
                         0f,
@@ -261,7 +261,7 @@ namespace OkraglaFortuna
                     nazwaTbl = "tbl1";
                 }
                 spriteRender.DrawScale(tableTex.Sprite(nazwaTbl),
-                    new Vector2(i * sizeTbl, posY * Settings.ScreenScale + heighTbl * 2f), new Vector2(ratioTbl, ratioTbl), Color.White, 0f, SpriteEffects.None);
+                    new Vector2(i * sizeTbl, posY * Settings.ScreenScale + heightTbl * 2f), new Vector2(ratioTbl, ratioTbl), Color.White, 0f, SpriteEffects.None);
 
                 if (isHack)
                 {
@@ -272,7 +272,7 @@ namespace OkraglaFortuna
                             latoFontBoldC.MeasureString(c1.ToString()).X * Settings.ScreenScale * 0.6f,
                             latoFontBoldC.MeasureString(c1.ToString()).Y * Settings.ScreenScale * 0.6f);
 
-                        Vector2 pos1 = new Vector2(i * sizeTbl, posY * Settings.ScreenScale + heighTbl * 2f);
+                        Vector2 pos1 = new Vector2(i * sizeTbl, posY * Settings.ScreenScale + heightTbl * 2f);
                         pos1.X += tableTex.Sprite(nazwaTbl).Size.X * ratioTbl / 2f;
                         pos1.X -= size1.X / 2f;
                         pos1.Y += tableTex.Sprite(nazwaTbl).Size.Y * ratioTbl / 2f;
@@ -296,7 +296,7 @@ namespace OkraglaFortuna
                     Vector2 size = new Vector2(
                         latoFontBoldC.MeasureString(c.ToString()).X * Settings.ScreenScale * 0.6f,
                         latoFontBoldC.MeasureString(c.ToString()).Y * Settings.ScreenScale * 0.6f);
-                    Vector2 pos = new Vector2(i * sizeTbl, posY * Settings.ScreenScale + heighTbl * 2f);
+                    Vector2 pos = new Vector2(i * sizeTbl, posY * Settings.ScreenScale + heightTbl * 2f);
                     pos.X += tableTex.Sprite(nazwaTbl).Size.X * ratioTbl / 2f;
                     pos.X -= size.X / 2f;
                     pos.Y += tableTex.Sprite(nazwaTbl).Size.Y * ratioTbl / 2f;
@@ -322,7 +322,7 @@ namespace OkraglaFortuna
                         if (c.ToString() == "3") nazwaTblHr = "tblhr3";
                         spriteRender.DrawScale(
                         tableTex.Sprite(nazwaTblHr),
-                        new Vector2(i * sizeTbl, posY * Settings.ScreenScale + heighTbl * 2f),
+                        new Vector2(i * sizeTbl, posY * Settings.ScreenScale + heightTbl * 2f),
                         new Vector2(ratioTbl, ratioTbl),
                         Color.White,
                         0f,
@@ -345,7 +345,7 @@ namespace OkraglaFortuna
                     nazwaTbl = "tbl1";
                 }
                 spriteRender.DrawScale(tableTex.Sprite(nazwaTbl),
-                    new Vector2(i * sizeTbl, posY * Settings.ScreenScale + heighTbl * 3f), new Vector2(ratioTbl, ratioTbl), Color.White, 0f, SpriteEffects.None);
+                    new Vector2(i * sizeTbl, posY * Settings.ScreenScale + heightTbl * 3f), new Vector2(ratioTbl, ratioTbl), Color.White, 0f, SpriteEffects.None);
 
                 if (isHack)
                 {
@@ -356,7 +356,7 @@ namespace OkraglaFortuna
                             latoFontBoldC.MeasureString(c1.ToString()).X * Settings.ScreenScale * 0.6f,
                             latoFontBoldC.MeasureString(c1.ToString()).Y * Settings.ScreenScale * 0.6f);
 
-                        Vector2 pos1 = new Vector2(i * sizeTbl, posY * Settings.ScreenScale + heighTbl * 3f);
+                        Vector2 pos1 = new Vector2(i * sizeTbl, posY * Settings.ScreenScale + heightTbl * 3f);
                         pos1.X += tableTex.Sprite(nazwaTbl).Size.X * ratioTbl / 2f;
                         pos1.X -= size1.X / 2f;
                         pos1.Y += tableTex.Sprite(nazwaTbl).Size.Y * ratioTbl / 2f;
@@ -380,7 +380,7 @@ namespace OkraglaFortuna
                     Vector2 size = new Vector2(
                         latoFontBoldC.MeasureString(c.ToString()).X * Settings.ScreenScale * 0.6f,
                         latoFontBoldC.MeasureString(c.ToString()).Y * Settings.ScreenScale * 0.6f);
-                    Vector2 pos = new Vector2(i * sizeTbl, posY * Settings.ScreenScale + heighTbl * 3f);
+                    Vector2 pos = new Vector2(i * sizeTbl, posY * Settings.ScreenScale + heightTbl * 3f);
                     pos.X += tableTex.Sprite(nazwaTbl).Size.X * ratioTbl / 2f;
                     pos.X -= size.X / 2f;
                     pos.Y += tableTex.Sprite(nazwaTbl).Size.Y * ratioTbl / 2f;
@@ -406,7 +406,7 @@ namespace OkraglaFortuna
                         if (c.ToString() == "3") nazwaTblHr = "tblhr3";
                         spriteRender.DrawScale(
                         tableTex.Sprite(nazwaTblHr),
-                        new Vector2(i * sizeTbl, posY * Settings.ScreenScale + heighTbl * 3f),
+                        new Vector2(i * sizeTbl, posY * Settings.ScreenScale + heightTbl * 3f),
                         new Vector2(ratioTbl, ratioTbl),
                         Color.White,
                         0f,
@@ -416,10 +416,10 @@ namespace OkraglaFortuna
             }
 
             // rysowanie nr. rundy
-            Vector2 posKolkoR = new Vector2(1f * sizeTbl + 35f * Settings.ScreenScale, (posY + 20) * Settings.ScreenScale - heighTbl);
+            Vector2 posKolkoR = new Vector2(1f * sizeTbl + 35f * Settings.ScreenScale, (posY + 20) * Settings.ScreenScale - heightTbl);
             // The round and category panel sits one row height above the board; posKolkoR is 10
             // scaled units further right and 20 lower, where the round counter goes.
-            Vector2 posKolko = new Vector2(1f * sizeTbl + 25f * Settings.ScreenScale, posY * Settings.ScreenScale - heighTbl);
+            Vector2 posKolko = new Vector2(1f * sizeTbl + 25f * Settings.ScreenScale, posY * Settings.ScreenScale - heightTbl);
             spriteRender.DrawScale(tableTex.Sprite("l2"),
                 posKolko, new Vector2(ratioTbl, ratioTbl), Color.White, 0f, SpriteEffects.None);
 
@@ -467,7 +467,7 @@ namespace OkraglaFortuna
             {
                  spriteRender.DrawScale(
                      tableTex.Sprite(migTbl),
-                     new Vector2(miga.X * sizeTbl, posY * Settings.ScreenScale + heighTbl*miga.Y),
+                     new Vector2(miga.X * sizeTbl, posY * Settings.ScreenScale + heightTbl*miga.Y),
                      new Vector2(ratioTbl, ratioTbl),
                      Color.White,
                      0f,
@@ -492,17 +492,17 @@ namespace OkraglaFortuna
             float lngSize = 0.35f;
             // Menu top in unscaled units: two thirds of maxHeight, later scaled and offset by the
             // screen centre like all menu positions.
-            float wyysokoscMenu = maxHeight / 3 * 2f;
+            float wysokoscMenu = maxHeight / 3 * 2f;
             spriteRender.DrawScale(
                 keyboardTex.Sprite("bk2"),
-                new Vector2(0, wyysokoscMenu) * Settings.ScreenScale + Settings.ScreenCenterVector,
+                new Vector2(0, wysokoscMenu) * Settings.ScreenScale + Settings.ScreenCenterVector,
                 new Vector2(Settings.ScreenScale * 2, Settings.ScreenScale * 4),
                 colorButtonWhite,
                 0f,
                 SpriteEffects.None);
             spriteRender.DrawScale(
                 keyboardTex.Sprite("bk1"),
-                new Vector2(0, wyysokoscMenu) * Settings.ScreenScale + Settings.ScreenCenterVector,
+                new Vector2(0, wysokoscMenu) * Settings.ScreenScale + Settings.ScreenCenterVector,
                 new Vector2(Settings.ScreenScale * 2, Settings.ScreenScale * 2),
                 colorButtonWhite,
                 0f,
@@ -512,7 +512,7 @@ namespace OkraglaFortuna
             // Tools.Gracz or the cast throws.
             Tools.Gracz gracz1 = (Tools.Gracz)telefonGracze[telefonKtGracz];
             Vector2 lengthVowel0 = new Vector2(latoFontBold.MeasureString(gracz1.imie).X * Settings.ScreenScale * 0.6f, 0f);
-            Vector2 posVowel0 = new Vector2(maxWidth / 2, wyysokoscMenu + 10) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            Vector2 posVowel0 = new Vector2(maxWidth / 2, wysokoscMenu + 10) * Settings.ScreenScale + Settings.ScreenCenterVector;
             posVowel0.X -= lengthVowel0.X / 2;
             spriteBatch.DrawString(
                     latoFontBold,
@@ -536,7 +536,7 @@ namespace OkraglaFortuna
             {
                 colorButton = colorButtonWhite;
             }
-            button1 = new Vector2(maxWidth / 2-maxWidth/4, wyysokoscMenu + 250) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            button1 = new Vector2(maxWidth / 2-maxWidth/4, wysokoscMenu + 250) * Settings.ScreenScale + Settings.ScreenCenterVector;
             spriteRender.DrawScale(
                 buttonsTex.Sprite("but1"),
                 button1,
@@ -545,7 +545,7 @@ namespace OkraglaFortuna
                 0f,
                 SpriteEffects.None);
             Vector2 lengthVowel = new Vector2(latoFontBold.MeasureString(lng_gameroom_vowel_button).X * Settings.ScreenScale * lngSize,0f);
-            Vector2 posVowel = new Vector2(maxWidth / 2 - maxWidth / 4, wyysokoscMenu + 250 + 75) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            Vector2 posVowel = new Vector2(maxWidth / 2 - maxWidth / 4, wysokoscMenu + 250 + 75) * Settings.ScreenScale + Settings.ScreenCenterVector;
             posVowel.X -= lengthVowel.X / 2;
             spriteBatch.DrawString(
                     latoFontBold,
@@ -565,9 +565,9 @@ namespace OkraglaFortuna
             // solve buttons use the new one.
             brakSpolglosek = CzySpolgloski() == false;
             
-            button2 = new Vector2(maxWidth / 2, wyysokoscMenu + 175) * Settings.ScreenScale + Settings.ScreenCenterVector;           
+            button2 = new Vector2(maxWidth / 2, wysokoscMenu + 175) * Settings.ScreenScale + Settings.ScreenCenterVector;           
             lengthVowel = new Vector2(latoFontBold.MeasureString(lng_gameroom_spin_button).X * Settings.ScreenScale * lngSize, 0f);
-            posVowel = new Vector2(maxWidth / 2, wyysokoscMenu + 175 + 75) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            posVowel = new Vector2(maxWidth / 2, wysokoscMenu + 175 + 75) * Settings.ScreenScale + Settings.ScreenCenterVector;
             posVowel.X -= lengthVowel.X / 2;
             // With no consonants left, spin is dimmed and the no-consonants message is shown under
             // it. The text is split on '#' into lines 45 units apart.
@@ -623,7 +623,7 @@ namespace OkraglaFortuna
             {
                 colorButton = new Color(asxTemp3, asxTemp3, asxTemp3, asxTemp3);
             }
-            button3 = new Vector2(maxWidth / 2 +maxWidth / 4, wyysokoscMenu + 250) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            button3 = new Vector2(maxWidth / 2 +maxWidth / 4, wysokoscMenu + 250) * Settings.ScreenScale + Settings.ScreenCenterVector;
             spriteRender.DrawScale(
                 buttonsTex.Sprite("but3"),
                 button3,
@@ -632,7 +632,7 @@ namespace OkraglaFortuna
                 0f,
                 SpriteEffects.None);
             lengthVowel = new Vector2(latoFontBold.MeasureString(lng_gameroom_solve_button).X * Settings.ScreenScale * lngSize, 0f);
-            posVowel = new Vector2(maxWidth / 2 + maxWidth / 4, wyysokoscMenu + 250 + 75) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            posVowel = new Vector2(maxWidth / 2 + maxWidth / 4, wysokoscMenu + 250 + 75) * Settings.ScreenScale + Settings.ScreenCenterVector;
             posVowel.X -= lengthVowel.X / 2;
             spriteBatch.DrawString(
                     latoFontBold,
@@ -661,7 +661,7 @@ namespace OkraglaFortuna
             if (bb.gracz == Tools.RodzajGracza.komputer) czyPokazacPASS = true;
             if (czyPokazacPASS == true)
             {
-                buttonPass = new Vector2(maxWidth - 200, wyysokoscMenu-75) * Settings.ScreenScale + Settings.ScreenCenterVector;
+                buttonPass = new Vector2(maxWidth - 200, wysokoscMenu-75) * Settings.ScreenScale + Settings.ScreenCenterVector;
                 spriteRender.DrawScale(
                     buttonsTex.Sprite("btnpass"),
                     buttonPass,

@@ -114,25 +114,25 @@ partial class GameLevel : DrawableGameComponent
         float tempScaleWidth = tempWidth / uklad.Length * 0.8f;
         // The key width is capped so the widest row fits inside maxWidth minus 100. With maxWidth
         // 1000 and 8 columns, the cap is 900 / 8 * 0.85 = 95.6.
-        float scaleCelWidthStingHeigh = (maxWidth - 100) / (float)iloscKolumn * 0.85f;
+        float maxKeyWidth = (maxWidth - 100) / (float)iloscKolumn * 0.85f;
         float scaleCelWidthStringLength = 100 * tempScaleWidth / keyboardTex.Sprite("key").Size.Y / 100;
         // Once the width cap applies, the scale is taken from the sprite width rather than its
         // height, so wide keys stay inside the screen.
-        if (scaleCelWidthStingHeigh < tempScaleWidth)
+        if (maxKeyWidth < tempScaleWidth)
         {
-            tempScaleWidth = scaleCelWidthStingHeigh;
+            tempScaleWidth = maxKeyWidth;
             scaleCelWidthStringLength = 100 * tempScaleWidth / keyboardTex.Sprite("key").Size.X / 100;
         }
 
-        float scaleCelHeightStingLength = scaleCelWidthStringLength;
-        float scaleCelWidthhStringheigh = scaleCelHeightStingLength;
+        float scaleCelHeightStringLength = scaleCelWidthStringLength;
+        float scaleCelWidthStringHeight = scaleCelHeightStringLength;
 
-        float scaleCelHeightKeyMarge = keyboardTex.Sprite("key").Size.Y * scaleCelHeightStingLength;
-        float scaleCelWidthKeyMarge = keyboardTex.Sprite("key").Size.X * scaleCelHeightStingLength;
+        float scaleCelHeightKeyMarge = keyboardTex.Sprite("key").Size.Y * scaleCelHeightStringLength;
+        float scaleCelWidthKeyMarge = keyboardTex.Sprite("key").Size.X * scaleCelHeightStringLength;
         float posMarge = scaleCelHeightKeyMarge * 7 / 100;
         // Spacing and positions above use unscaled layout units; only the stored key scale is
         // multiplied by ScreenScale, and positions get ScreenScale when converted to screen space.
-        scaleCelHeightStingLength *= Settings.ScreenScale;
+        scaleCelHeightStringLength *= Settings.ScreenScale;
 
 
         float posY = tempPos + 90;
@@ -165,24 +165,24 @@ partial class GameLevel : DrawableGameComponent
                 float newScale = Settings.ScreenScale * 1.6f;
                 // The letter scale follows the key scale relative to the reference scale from a
                 // fixed 1.6 ratio, so labels grow and shrink with their keys.
-                float newScale1 = (scaleCelWidthhStringheigh * 100 / scaleFont) / 100;
+                float newScale1 = (scaleCelWidthStringHeight * 100 / scaleFont) / 100;
                 newScale *= newScale1;
 
 
                 Vector2 stringSize = new Vector2(latoFontBold.MeasureString(znaki[licz].ToString()).X * newScale, latoFontBold.MeasureString(znaki[licz].ToString()).Y * newScale);
                 Vector2 keyPosition = newPos;
-                keyPosition.X += (keyboardTex.Sprite("key").Size.X * (scaleCelHeightStingLength) / 2);
+                keyPosition.X += (keyboardTex.Sprite("key").Size.X * (scaleCelHeightStringLength) / 2);
                 // Subtracting half the measured text size centres the label inside the key
                 // rectangle.
                 keyPosition.X -= (stringSize.X / 2);
-                keyPosition.Y += (keyboardTex.Sprite("key").Size.Y * (scaleCelHeightStingLength) / 2);
+                keyPosition.Y += (keyboardTex.Sprite("key").Size.Y * (scaleCelHeightStringLength) / 2);
                 keyPosition.Y -= (stringSize.Y / 2);
 
                 Key temp = new();
                 temp.position = newPos;
-                temp.scale = scaleCelHeightStingLength;
-                temp.width = keyboardTex.Sprite("key").Size.X * scaleCelHeightStingLength;
-                temp.height = keyboardTex.Sprite("key").Size.Y * scaleCelHeightStingLength;
+                temp.scale = scaleCelHeightStringLength;
+                temp.width = keyboardTex.Sprite("key").Size.X * scaleCelHeightStringLength;
+                temp.height = keyboardTex.Sprite("key").Size.Y * scaleCelHeightStringLength;
                 temp.key = znaki[licz].ToString();
                 temp.keyScale = newScale;
                 temp.keyOrigin = new Vector2(0, 0);

@@ -158,7 +158,7 @@ namespace OkraglaFortuna
         /// the caller waits until the server answers or the request fails. Any exception, such as
         /// no network, DNS failure or timeout, counts as offline.
         /// </summary>
-        public static bool isInternetConnecion()
+        public static bool isInternetConnection()
         {
             try
             {
@@ -187,7 +187,7 @@ namespace OkraglaFortuna
             // The else below pairs with the inner if. When the outer condition is false, nothing
             // happens, not even the connection check.
             if (cReklama && heroAttr.vip != 10)
-                if (!isInternetConnecion())
+                if (!isInternetConnection())
                     cButtonInternet = true;
                 else
                 {

@@ -50,7 +50,7 @@ namespace OkraglaFortuna
 
 
             Stream fileStream = Game.Activity.Assets.Open(imageResource);
-            Texture2D fileSream2 = Texture2D.FromStream(this.graphicsDevice, fileStream);
+            Texture2D texture = Texture2D.FromStream(this.graphicsDevice, fileStream);
             fileStream.Dispose();
 
 
@@ -86,7 +86,7 @@ namespace OkraglaFortuna
                       float.Parse(frameRow[8], CultureInfo.InvariantCulture),
                       float.Parse(frameRow[9], CultureInfo.InvariantCulture));
 
-                var sprite = new SpriteFrame(fileSream2, srcRect, size, point, isRotated);
+                var sprite = new SpriteFrame(texture, srcRect, size, point, isRotated);
                 spriteSheet.Add(name, sprite);
             }
             return spriteSheet;

@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-"""Stand-in for the web server that GameLevel.isInternetConnecion asks before each ad: it answers
+"""Stand-in for the web server that GameLevel.isInternetConnection asks before each ad: it answers
 every request with 200. The game reaches it through .NET's http_proxy setting:
     python3 stubs/Internet/server.py 8642 &
     http_proxy=http://127.0.0.1:8642 ALSOFT_DRIVERS=null dotnet run --project OkraglaFortuna.csproj
