@@ -313,18 +313,18 @@ namespace OkraglaFortuna
         {
             for (int i = 0; i < drawTapArea.Count; i++)
             {
-                Rectangle _R = drawTapArea[i];
-                for (int k = 0; k < _R.Width; k = k + 2)
+                Rectangle area = drawTapArea[i];
+                for (int k = 0; k < area.Width; k = k + 2)
                 {
-                    spriteRender.Draw(buttonsTex.Sprite("t"), new Vector2(_R.X + k, _R.Y), Microsoft.Xna.Framework.Color.White);
+                    spriteRender.Draw(buttonsTex.Sprite("t"), new Vector2(area.X + k, area.Y), Microsoft.Xna.Framework.Color.White);
                     // The bottom and right edges are drawn at Y+Height and X+Width, one pixel
                     // outside the rectangle itself.
-                    spriteRender.Draw(buttonsTex.Sprite("t"), new Vector2(_R.X + k, _R.Y + _R.Height), Microsoft.Xna.Framework.Color.White);
+                    spriteRender.Draw(buttonsTex.Sprite("t"), new Vector2(area.X + k, area.Y + area.Height), Microsoft.Xna.Framework.Color.White);
                 }
-                for (int k = 0; k < _R.Height; k = k + 2)
+                for (int k = 0; k < area.Height; k = k + 2)
                 {
-                    spriteRender.Draw(buttonsTex.Sprite("t"), new Vector2(_R.X, _R.Y + k), Microsoft.Xna.Framework.Color.White);
-                    spriteRender.Draw(buttonsTex.Sprite("t"), new Vector2(_R.X + _R.Width, _R.Y + k), Microsoft.Xna.Framework.Color.White);
+                    spriteRender.Draw(buttonsTex.Sprite("t"), new Vector2(area.X, area.Y + k), Microsoft.Xna.Framework.Color.White);
+                    spriteRender.Draw(buttonsTex.Sprite("t"), new Vector2(area.X + area.Width, area.Y + k), Microsoft.Xna.Framework.Color.White);
                 }
             }
         }

@@ -137,23 +137,23 @@ namespace OkraglaFortuna
 
             // The clamp has no effect on the constant 110. It is the grey and alpha used to dim
             // keys whose letters are already in wybraneLitery.
-            int gyb = MathHelper.Clamp(110, 0, 255);
+            int alphaDim = MathHelper.Clamp(110, 0, 255);
             if (kt == 1)
             {
                 for (int i = 0; i < alKeys_1.Count; i++)
                 {
                     Key k = (Key)alKeys_1[i];
-                    Color kc = Color.White;
+                    Color keyColor = Color.White;
                     if (wybraneLitery.IndexOf(k.key) > -1)
                     {
-                        kc = new Color(gyb, gyb, gyb, gyb);
+                        keyColor = new Color(alphaDim, alphaDim, alphaDim, alphaDim);
                     }
 
-                    spriteRender.DrawScale(keyboardTex.Sprite("key"), k.position, new Vector2(k.scale, k.scale), kc);
+                    spriteRender.DrawScale(keyboardTex.Sprite("key"), k.position, new Vector2(k.scale, k.scale), keyColor);
                     // Keys "1" to "3" are drawn as the hr1 to hr3 sprites instead of text.
                     if (k.key != "1" && k.key != "2" && k.key != "3")
                     {
-                        spriteBatch.DrawString(latoFontBoldC, k.key, k.keyPosition, kc, 0.0f, k.keyOrigin, k.keyScale, SpriteEffects.None, 1.0f);
+                        spriteBatch.DrawString(latoFontBoldC, k.key, k.keyPosition, keyColor, 0.0f, k.keyOrigin, k.keyScale, SpriteEffects.None, 1.0f);
                     }
                     else
                     {
@@ -166,7 +166,7 @@ namespace OkraglaFortuna
                         {
                             hr = "hr3";
                         }
-                        spriteRender.DrawScale(keyboardTex.Sprite(hr), k.position, new Vector2(k.scale, k.scale), kc);
+                        spriteRender.DrawScale(keyboardTex.Sprite(hr), k.position, new Vector2(k.scale, k.scale), keyColor);
                     }
                 }
             }
@@ -175,13 +175,13 @@ namespace OkraglaFortuna
                 for (int i = 0; i < alKeys_2.Count; i++)
                 {
                     Key k = (Key)alKeys_2[i];
-                    Color kc = Color.White;
+                    Color keyColor = Color.White;
                     if (wybraneLitery.IndexOf(k.key) > -1)
                     {
-                        kc = new Color(gyb, gyb, gyb, gyb);
+                        keyColor = new Color(alphaDim, alphaDim, alphaDim, alphaDim);
                     }
-                    spriteRender.DrawScale(keyboardTex.Sprite("key"), k.position, new Vector2(k.scale, k.scale), kc);
-                    spriteBatch.DrawString(latoFontBoldC, k.key, k.keyPosition, kc, 0.0f, k.keyOrigin, k.keyScale, SpriteEffects.None, 1.0f);
+                    spriteRender.DrawScale(keyboardTex.Sprite("key"), k.position, new Vector2(k.scale, k.scale), keyColor);
+                    spriteBatch.DrawString(latoFontBoldC, k.key, k.keyPosition, keyColor, 0.0f, k.keyOrigin, k.keyScale, SpriteEffects.None, 1.0f);
                 }
             }
             if (kt == 3)
@@ -189,16 +189,16 @@ namespace OkraglaFortuna
                 for (int i = 0; i < alKeys_3.Count; i++)
                 {
                     Key k = (Key)alKeys_3[i];
-                    Color kc = Color.White;
+                    Color keyColor = Color.White;
                     if (wybraneLitery.IndexOf(k.key) > -1)
                     {
-                        kc = new Color(gyb, gyb, gyb, gyb);
+                        keyColor = new Color(alphaDim, alphaDim, alphaDim, alphaDim);
                     }
-                    spriteRender.DrawScale(keyboardTex.Sprite("key"), k.position, new Vector2(k.scale, k.scale), kc);
+                    spriteRender.DrawScale(keyboardTex.Sprite("key"), k.position, new Vector2(k.scale, k.scale), keyColor);
                     // In solve mode "<" is also a sprite key and draws as backspace.
                     if (k.key != "<" && k.key != "1" && k.key != "2" && k.key != "3")
                     {
-                        spriteBatch.DrawString(latoFontBoldC, k.key, k.keyPosition, kc, 0.0f, k.keyOrigin, k.keyScale, SpriteEffects.None, 1.0f);
+                        spriteBatch.DrawString(latoFontBoldC, k.key, k.keyPosition, keyColor, 0.0f, k.keyOrigin, k.keyScale, SpriteEffects.None, 1.0f);
                     }
                     else
                     {
@@ -215,7 +215,7 @@ namespace OkraglaFortuna
                         {
                             hr = "backspace";
                         }
-                        spriteRender.DrawScale(keyboardTex.Sprite(hr), k.position, new Vector2(k.scale, k.scale), kc);
+                        spriteRender.DrawScale(keyboardTex.Sprite(hr), k.position, new Vector2(k.scale, k.scale), keyColor);
                     }
                 }
             }
@@ -245,59 +245,57 @@ namespace OkraglaFortuna
         /// </summary>
         private void DrawWhell(SpriteRender spriteRender, int wynik)       // Rysuje beben 
         {
-            Vector2 odest = whellPosition;
-
-            spriteRender.Draw(whell1Tex.Sprite("t"), odest - new Vector2(0, 710 * whellScale), Color.White, 0, whellScale, SpriteEffects.None);
-            spriteRender.Draw(whell1Tex.Sprite("w"), odest, Color.White, whellRotate, whellScale, SpriteEffects.None);
+            spriteRender.Draw(whell1Tex.Sprite("t"), whellPosition - new Vector2(0, 710 * whellScale), Color.White, 0, whellScale, SpriteEffects.None);
+            spriteRender.Draw(whell1Tex.Sprite("w"), whellPosition, Color.White, whellRotate, whellScale, SpriteEffects.None);
             // The same quarter sprite is drawn normally, flipped vertically and flipped
             // horizontally to make up the wheel face. Only three copies are drawn.
-            spriteRender.Draw(whell1Tex.Sprite("w"), odest, Color.White, whellRotate, whellScale, SpriteEffects.FlipVertically);
-            spriteRender.Draw(whell1Tex.Sprite("w"), odest, Color.White, whellRotate, whellScale, SpriteEffects.FlipHorizontally);
-            spriteRender.Draw(whell1Tex.Sprite("ww"), odest, Color.White, whellRotate, whellScale, SpriteEffects.None);
+            spriteRender.Draw(whell1Tex.Sprite("w"), whellPosition, Color.White, whellRotate, whellScale, SpriteEffects.FlipVertically);
+            spriteRender.Draw(whell1Tex.Sprite("w"), whellPosition, Color.White, whellRotate, whellScale, SpriteEffects.FlipHorizontally);
+            spriteRender.Draw(whell1Tex.Sprite("ww"), whellPosition, Color.White, whellRotate, whellScale, SpriteEffects.None);
 
             float rot = 0.0f;
             string wynikKolor = "";
             Vector2 drawWyg = new Vector2(0, 0);
-            float wrot = 0;
-            float ijAdd = 0.0f;
-            for (int q = 0; q < wh11.Length; q++)
+            float wynikRotate = 0;
+            float tileCount = 0.0f;
+            for (int q = 0; q < whellSegments.Length; q++)
             {
                 // Each segment is offset by a per-segment multiple of one tile angle taken from
-                // wr11. This offset is added on top of the running angle only and is never
+                // whellSegmentShifts. This offset is added on top of the running angle only and is never
                 // accumulated into it.
-                float randAdd = (Single)wr11[q] * rotKafelWhell;
-                spriteRender.Draw(whell2Tex.Sprite(wh11[q]), odest, Color.White, rot + randAdd + whellRotate, whellScale, SpriteEffects.None);
-                spriteRender.Draw(whell3Tex.Sprite(kws11[q]), odest, Color.White, rot + randAdd + whellRotate, whellScale, SpriteEffects.None);
+                float randAdd = whellSegmentShifts[q] * rotKafelWhell;
+                spriteRender.Draw(whell2Tex.Sprite(whellSegments[q]), whellPosition, Color.White, rot + randAdd + whellRotate, whellScale, SpriteEffects.None);
+                spriteRender.Draw(whell3Tex.Sprite(whellSegmentLabels[q]), whellPosition, Color.White, rot + randAdd + whellRotate, whellScale, SpriteEffects.None);
 
                 if (wynik != -10 && q == wynik)
                 {
                     // The highlight sprite depends on the segment's width in tiles: 1 gives wc, 2
                     // gives mc, and any other width gives lc.
                     wynikKolor = "lc";
-                    if (wd11[q] == 2)
+                    if (whellSegmentWidths[q] == 2)
                     {
                         wynikKolor = "mc";
                     }
-                    else if (wd11[q] == 1)
+                    else if (whellSegmentWidths[q] == 1)
                     {
                         wynikKolor = "wc";
                     }
                     if (drawWhellWynik)
                     {
-                        drawWyg = odest;
-                        wrot = rot + randAdd + whellRotate;
+                        drawWyg = whellPosition;
+                        wynikRotate = rot + randAdd + whellRotate;
                     }
                 }
 
                 // The next segment starts after this one's tile width. For example, widths 1, 2, 1
                 // start at 0, 1 and 3 times rotKafelWhell.
-                ijAdd += wd11[q];
-                rot = rotKafelWhell * ijAdd;
+                tileCount += whellSegmentWidths[q];
+                rot = rotKafelWhell * tileCount;
             }
 
             if (wynik != -10 && drawWhellWynik)
             {
-                spriteRender.Draw(whell1Tex.Sprite(wynikKolor), drawWyg, Color.White, wrot, whellScale, SpriteEffects.None);
+                spriteRender.Draw(whell1Tex.Sprite(wynikKolor), drawWyg, Color.White, wynikRotate, whellScale, SpriteEffects.None);
             }
 
             rot = 0.0f;
@@ -305,11 +303,11 @@ namespace OkraglaFortuna
             // 45 tiles.
             for (int i = 0; i < 45; i++)
             {
-                spriteRender.Draw(whell1Tex.Sprite("k"), odest, Color.White, rot + whellRotate, whellScale, SpriteEffects.None);
+                spriteRender.Draw(whell1Tex.Sprite("k"), whellPosition, Color.White, rot + whellRotate, whellScale, SpriteEffects.None);
                 rot += rotKafelWhell;
             }
 
-            spriteRender.Draw(whell1Tex.Sprite("ws"), odest, Color.White, whellRotate, whellScale, SpriteEffects.None);
+            spriteRender.Draw(whell1Tex.Sprite("ws"), whellPosition, Color.White, whellRotate, whellScale, SpriteEffects.None);
             // The pointer rests at 0 unless the wheel angle falls inside one of the flick windows
             // below.
             pointerRotate = 0.0f;
@@ -361,13 +359,13 @@ namespace OkraglaFortuna
                 }
             }
             // The click plays once, on the frame the pointer drops back to rest after a flick.
-            // kwTmp holds the previous frame's tilt, so it has to be updated after this check.
-            if (kwTmp != 0 && pointerRotate == 0)
+            // lastPointerRotate holds the previous frame's tilt, so it has to be updated after this check.
+            if (lastPointerRotate != 0 && pointerRotate == 0)
             {
                 PlaySfx(0);
             }
-            kwTmp = pointerRotate;
-            spriteRender.Draw(whell1Tex.Sprite("p"), odest - new Vector2(0, 810 * whellScale), Color.White, pointerRotate, whellScale, SpriteEffects.None);
+            lastPointerRotate = pointerRotate;
+            spriteRender.Draw(whell1Tex.Sprite("p"), whellPosition - new Vector2(0, 810 * whellScale), Color.White, pointerRotate, whellScale, SpriteEffects.None);
         }
     }
 }

@@ -241,14 +241,14 @@ namespace OkraglaFortuna
 
             float textSize = 0.35f;
             Vector2 textInfoPos0;
-            float sW;
+            float textWidth;
             string f;
             f = name;
             textInfoPos0 = new Vector2(x * Settings.ScreenScale, (posX + 2) * Settings.ScreenScale);
-            sW = latoFontBold.MeasureString(f).X * (Settings.ScreenScale * textSize);
+            textWidth = latoFontBold.MeasureString(f).X * (Settings.ScreenScale * textSize);
             // Shifting left by half the scaled width centres the string on x. For example, a 100
             // px wide string at scale 0.35 moves left by 17.5 px.
-            textInfoPos0.X -= sW / 2;
+            textInfoPos0.X -= textWidth / 2;
             spriteBatch.DrawString(
                 latoFontBold,
                 f,
@@ -261,8 +261,8 @@ namespace OkraglaFortuna
             f = score.ToString().Trim();
             if (f == "") f = "0";
             textInfoPos0 = new Vector2(x * Settings.ScreenScale, (posX + 2 + posYofs) * Settings.ScreenScale);
-            sW = latoFontBold.MeasureString(f).X * (Settings.ScreenScale * textSize);
-            textInfoPos0.X -= sW / 2;
+            textWidth = latoFontBold.MeasureString(f).X * (Settings.ScreenScale * textSize);
+            textInfoPos0.X -= textWidth / 2;
             spriteBatch.DrawString(
                 latoFontBold,
                 f,
@@ -275,8 +275,8 @@ namespace OkraglaFortuna
             f = maxScore.ToString().Trim();
             if (f == "") f = "0";
             textInfoPos0 = new Vector2(x * Settings.ScreenScale, (posX + 2 + posYofs + posYofs) * Settings.ScreenScale);
-            sW = latoFontBold.MeasureString(f).X * (Settings.ScreenScale * textSize);
-            textInfoPos0.X -= sW / 2;
+            textWidth = latoFontBold.MeasureString(f).X * (Settings.ScreenScale * textSize);
+            textInfoPos0.X -= textWidth / 2;
             spriteBatch.DrawString(
                 latoFontBold,
                 f,

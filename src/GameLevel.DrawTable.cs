@@ -424,17 +424,17 @@ namespace OkraglaFortuna
                 posKolko, new Vector2(ratioTbl, ratioTbl), Color.White, 0f, SpriteEffects.None);
 
             // rysowanie kategorii
-            float sPrg = 0.4f;
+            float textScale = 0.4f;
             // The category is centred in the "l2" panel; its measured width and height are scaled
             // by the same factor used to draw it.
-            float cWord = latoFontBold.MeasureString(kategoria).X * (Settings.ScreenScale * sPrg);
-            float wWord = latoFontBold.MeasureString(kategoria).Y * (Settings.ScreenScale * sPrg);
+            float kategoriaWidth = latoFontBold.MeasureString(kategoria).X * (Settings.ScreenScale * textScale);
+            float kategoriaHeight = latoFontBold.MeasureString(kategoria).Y * (Settings.ScreenScale * textScale);
             // This changes posKolko itself, so after this point it is the text origin and no
             // longer the panel origin.
             posKolko.X += tableTex.Sprite("l2").Size.X * ratioTbl / 2f;
-            posKolko.X -= cWord / 2f;
+            posKolko.X -= kategoriaWidth / 2f;
             posKolko.Y += tableTex.Sprite("l2").Size.Y * ratioTbl / 2f;
-            posKolko.Y -= wWord / 2f;
+            posKolko.Y -= kategoriaHeight / 2f;
             spriteBatch.DrawString(
                     latoFontBold,
                     kategoria,
@@ -442,11 +442,11 @@ namespace OkraglaFortuna
                     Color.White,
                     0f,
                     new Vector2(0f, 0f),
-                    Settings.ScreenScale * sPrg,
+                    Settings.ScreenScale * textScale,
                     SpriteEffects.None,
                     1f);
 
-            sPrg = 0.3f;
+            textScale = 0.3f;
             // ktRunda counts from zero, so it is shown plus one out of four rounds; e.g. ktRunda 0
             // shows "1/4".
             String opisLmr = (ktRunda+1).ToString() + "/4";
@@ -457,7 +457,7 @@ namespace OkraglaFortuna
                     Color.White,
                     0f,
                     new Vector2(0f, 0f),
-                    Settings.ScreenScale * sPrg,
+                    Settings.ScreenScale * textScale,
                     SpriteEffects.None,
                     1f);
 
@@ -484,9 +484,9 @@ namespace OkraglaFortuna
         {
             // Clamping constants keeps them in the byte range; 255 gives the full-colour tint and
             // 100 gives the dimmed one.
-            int asxTemp2 = MathHelper.Clamp(255, 0, 255);
-            int asxTemp3 = MathHelper.Clamp(100, 0, 255);
-            Color colorButtonWhite = new Color(asxTemp2, asxTemp2, asxTemp2, asxTemp2);
+            int alphaFull = MathHelper.Clamp(255, 0, 255);
+            int alphaDim = MathHelper.Clamp(100, 0, 255);
+            Color colorButtonWhite = new Color(alphaFull, alphaFull, alphaFull, alphaFull);
             Color colorButton = colorButtonWhite;
 
             float lngSize = 0.35f;
@@ -525,12 +525,11 @@ namespace OkraglaFortuna
                     SpriteEffects.None,
                     1f);
 
-            Tools.Gracz asx = (Tools.Gracz)telefonGracze[telefonKtGracz];
             // Vowel is dimmed below 200 points, or when no consonant has been guessed while
             // consonants still remain.
-            if ((odgadnietaSpolgloska==false && brakSpolglosek==false) || asx.score < 200)
+            if ((odgadnietaSpolgloska==false && brakSpolglosek==false) || gracz1.score < 200)
             {
-                colorButton=new Color(asxTemp3, asxTemp3, asxTemp3, asxTemp3);
+                colorButton=new Color(alphaDim, alphaDim, alphaDim, alphaDim);
             }
             else
             {
@@ -573,7 +572,7 @@ namespace OkraglaFortuna
             // it. The text is split on '#' into lines 45 units apart.
             if (brakSpolglosek)
             {
-                colorButton=new Color(asxTemp3, asxTemp3, asxTemp3, asxTemp3);
+                colorButton=new Color(alphaDim, alphaDim, alphaDim, alphaDim);
                 String[] words = lng_gameroom_no_consonants.Split('#');
                 for (int i = 0; i < words.Length; i++)
                 {
@@ -621,7 +620,7 @@ namespace OkraglaFortuna
             }
             else
             {
-                colorButton = new Color(asxTemp3, asxTemp3, asxTemp3, asxTemp3);
+                colorButton = new Color(alphaDim, alphaDim, alphaDim, alphaDim);
             }
             button3 = new Vector2(maxWidth / 2 +maxWidth / 4, wysokoscMenu + 250) * Settings.ScreenScale + Settings.ScreenCenterVector;
             spriteRender.DrawScale(
@@ -650,15 +649,14 @@ namespace OkraglaFortuna
             // current player is a bot.
             for (int i = 0; i < telefonGracze.Count; i++)
             {
-                Tools.Gracz ddd = (Tools.Gracz)telefonGracze[i];
-                if (ddd.gracz == Tools.RodzajGracza.komputer)
+                Tools.Gracz gracz = (Tools.Gracz)telefonGracze[i];
+                if (gracz.gracz == Tools.RodzajGracza.komputer)
                 {
                     czyPokazacPASS = false;
                 }
             }
 
-            Tools.Gracz bb = (Tools.Gracz)telefonGracze[telefonKtGracz];
-            if (bb.gracz == Tools.RodzajGracza.komputer) czyPokazacPASS = true;
+            if (gracz1.gracz == Tools.RodzajGracza.komputer) czyPokazacPASS = true;
             if (czyPokazacPASS == true)
             {
                 buttonPass = new Vector2(maxWidth - 200, wysokoscMenu-75) * Settings.ScreenScale + Settings.ScreenCenterVector;

@@ -35,7 +35,7 @@ void DrawWyborGracza(SpriteBatch spriteBatch,SpriteRender spriteRender)
 
 	// Each phone player gets a 160x160 (times skala) tap box centred on its avatar; slots advance
 	// 178 units down, scaled by skala.
-	for(int c1x=0;c1x<telefonGracze.Count;c1x++)
+	for(int slot=0;slot<telefonGracze.Count;slot++)
 	{
 
 		imageWybGracz[pos]=new Vector2(startX,posy*skala)*Settings.ScreenScale+Settings.ScreenCenterVector;
@@ -54,7 +54,7 @@ void DrawWyborGracza(SpriteBatch spriteBatch,SpriteRender spriteRender)
 
 
 
-		Gracz g=(Gracz)telefonGracze[c1x];
+		Gracz g=(Gracz)telefonGracze[slot];
 
 		string spr;
 		spr="mm";
@@ -111,7 +111,7 @@ void DrawWyborGracza(SpriteBatch spriteBatch,SpriteRender spriteRender)
 
 	//************
 
-	for(int c1x=telefonGracze.Count;c1x<4;c1x++)
+	for(int slot=telefonGracze.Count;slot<4;slot++)
 	{
 
 		imageWybGracz[pos]=new Vector2(maxWidth/2,posy*skala)*Settings.ScreenScale+Settings.ScreenCenterVector;
@@ -223,22 +223,22 @@ void DrawWorld(SpriteBatch spriteBatch,SpriteRender spriteRender)
 						SpriteEffects.None);
 
 
-	for(int c1x=0;c1x<27;c1x++)
+	for(int city=0;city<27;city++)
 	{
-		if(c1x>heroAttr.sLevel)
+		if(city>heroAttr.sLevel)
 		{
 			spriteRender.DrawScale(worldTex.Sprite("world2"),//ikonki zablokowane
-							new Vector2(px[c1x]*skala,py[c1x]*skala+worldPosY),
+							new Vector2(px[city]*skala,py[city]*skala+worldPosY),
 							new Vector2(skala,skala),
 							Color.White,
 							0f,
 							SpriteEffects.None);
 		}
 
-		if(c1x==heroAttr.sLevel)
+		if(city==heroAttr.sLevel)
 		{
 			spriteRender.DrawScale(worldTex.Sprite("world7"),//ikonka spryciarza
-							new Vector2(px[c1x]*skala,py[c1x]*skala+worldPosY),	
+							new Vector2(px[city]*skala,py[city]*skala+worldPosY),	
 							new Vector2(skala,skala),
 							Color.White,
 							0f,
@@ -246,7 +246,7 @@ void DrawWorld(SpriteBatch spriteBatch,SpriteRender spriteRender)
 			
 		
 			spriteRender.DrawScale(worldTex.Sprite("world5"),//ikonka start poziomu 
-							new Vector2(px[c1x]*skala,py[c1x]*skala+worldPosY-50*skala),
+							new Vector2(px[city]*skala,py[city]*skala+worldPosY-50*skala),
 							new Vector2(skala,skala),
 							Color.White,
 							0f,
@@ -255,49 +255,49 @@ void DrawWorld(SpriteBatch spriteBatch,SpriteRender spriteRender)
 			
 			// The go button is a fixed 76x56 map-unit box anchored at the current marker, rebuilt
 			// every frame because the map scroll moves it.
-			worldButtonGo=new Rectangle((int)(px[c1x]*skala),(int)(py[c1x]*skala+worldPosY),(int)(76*skala),(int)(56*skala));
+			worldButtonGo=new Rectangle((int)(px[city]*skala),(int)(py[city]*skala+worldPosY),(int)(76*skala),(int)(56*skala));
 
 		}
 
-		if(c1x<heroAttr.sLevel)
+		if(city<heroAttr.sLevel)
 		{
 			spriteRender.DrawScale(worldTex.Sprite("world8"),//ikonki wykonane
-							new Vector2(px[c1x]*skala-10*skala,py[c1x]*skala+worldPosY-10*skala),
+							new Vector2(px[city]*skala-10*skala,py[city]*skala+worldPosY-10*skala),
 							new Vector2(skala,skala),
 							Color.White,
 							0f,
 							SpriteEffects.None);
 		}
 
-		float fts=0.45f;
+		float cityScale=0.45f;
 		// City names come 27 per world, so the index is the marker index plus 27 times
 		// heroAttr.level.
-		Vector2 rozmiarNaz=new Vector2(latoFontBold.MeasureString(lng_world_city[c1x+heroAttr.level*27]).X*skala*fts,0);
-		Vector2 pos=new Vector2(px[c1x]*skala+38*skala,py[c1x]*skala+worldPosY+50*skala);
+		Vector2 rozmiarNaz=new Vector2(latoFontBold.MeasureString(lng_world_city[city+heroAttr.level*27]).X*skala*cityScale,0);
+		Vector2 pos=new Vector2(px[city]*skala+38*skala,py[city]*skala+worldPosY+50*skala);
 		pos.X-=rozmiarNaz.X/2;
 		
 
 		// Four copies offset by 2 px in each diagonal draw an outline around the final centred
 		// label.
-		spriteBatch.DrawString(latoFontBold,lng_world_city[c1x+heroAttr.level*27],
+		spriteBatch.DrawString(latoFontBold,lng_world_city[city+heroAttr.level*27],
 							pos+new Vector2(-2,-2),Color.Black,0,new Vector2(0,0),
-							skala*fts,SpriteEffects.None,1f);
+							skala*cityScale,SpriteEffects.None,1f);
 
-		spriteBatch.DrawString(latoFontBold,lng_world_city[c1x+heroAttr.level*27],
+		spriteBatch.DrawString(latoFontBold,lng_world_city[city+heroAttr.level*27],
 							pos+new Vector2(2,2),Color.Black,0,new Vector2(0,0),
-							skala*fts,SpriteEffects.None,1f);
+							skala*cityScale,SpriteEffects.None,1f);
 
-		spriteBatch.DrawString(latoFontBold,lng_world_city[c1x+heroAttr.level*27],
+		spriteBatch.DrawString(latoFontBold,lng_world_city[city+heroAttr.level*27],
 							pos+new Vector2(2,-2),Color.Black,0,new Vector2(0,0),
-							skala*fts,SpriteEffects.None,1f);
+							skala*cityScale,SpriteEffects.None,1f);
 
-		spriteBatch.DrawString(latoFontBold,lng_world_city[c1x+heroAttr.level*27],
+		spriteBatch.DrawString(latoFontBold,lng_world_city[city+heroAttr.level*27],
 							pos+new Vector2(-2,2),Color.Black,0,new Vector2(0,0),
-							skala*fts,SpriteEffects.None,1f);
+							skala*cityScale,SpriteEffects.None,1f);
 
-		spriteBatch.DrawString(latoFontBold,lng_world_city[c1x+heroAttr.level*27],
+		spriteBatch.DrawString(latoFontBold,lng_world_city[city+heroAttr.level*27],
 							pos,Color.White,0,new Vector2(0,0),
-							skala*fts,SpriteEffects.None,1f);
+							skala*cityScale,SpriteEffects.None,1f);
 
 
 	}
@@ -359,12 +359,12 @@ void DrawWorld(SpriteBatch spriteBatch,SpriteRender spriteRender)
 void DrawTest(SpriteBatch spriteBatch)
 {
 
-	int lw=KtoryWynik();
+	int slot=KtoryWynik();
 
 
 	DrawString(spriteBatch,
 				new Vector2(0,0), 
-				lw.ToString(),
+				slot.ToString(),
 				Color.White,
 				0.5f,0,true);
 
@@ -376,7 +376,7 @@ void DrawTest(SpriteBatch spriteBatch)
 
 	DrawString(spriteBatch,
 				new Vector2(200,0), 
-				kasa11[lw].ToString(),
+				slotKasa[slot].ToString(),
 				Color.White,
 				0.5f,0,true);
 
@@ -490,7 +490,7 @@ public void Draw(SpriteBatch spriteBatch,SpriteRender spriteRender,GameTime game
 		if(FazaState.state==FazaState.State.KreciolWynik)
 		{
 			// The wheel is drawn at the value for the sector the wheel stopped on.
-			DrawWhell(spriteRender,wynik11[KtoryWynik()]);
+			DrawWhell(spriteRender,slotSegments[KtoryWynik()]);
 		}
 
 		if(FazaState.state==FazaState.State.Podium)
@@ -692,11 +692,11 @@ void Krecenie(GameTime gameTime)
 				// Step is the rightward distance scaled by ScreenScaleWidth, divided by 10000 and
 				// multiplied by the frame time in ms. Example: 50 px at scale 1 over a 16 ms frame
 				// gives 50/10000*16=0.08.
-				float szkola=(p2.pos.X-p1.pos.X)*Settings.ScreenScaleWidth/10000f*czas;
+				float krok=(p2.pos.X-p1.pos.X)*Settings.ScreenScaleWidth/10000f*czas;
 
-				if(szkola>0)//jakby bardzo szybko i wstecz
+				if(krok>0)//jakby bardzo szybko i wstecz
 				{
-					whellRotate+=szkola;
+					whellRotate+=krok;
 				}
 
 				
@@ -708,7 +708,7 @@ void Krecenie(GameTime gameTime)
 				}
 
 				// The last step is kept as the drag speed that sets spin strength on release.
-				rotKreciol=szkola;
+				rotKreciol=krok;
 				}
 			}
 		}

@@ -19,34 +19,32 @@ partial class GameLevel : DrawableGameComponent
     /// </summary>
     private bool CzySpolgloski()
     {
-        var Czy = false;
         for (var i = 0; i < spolgloski.Length; i++)
         {
-            var pos11 = aktHaslo.IndexOf(spolgloski[i].ToString());
-            var pos12 = ukrHaslo.IndexOf(spolgloski[i].ToString());
-            if (pos11 > -1 && pos12 < 0)
+            var posAkt = aktHaslo.IndexOf(spolgloski[i].ToString());
+            var posUkr = ukrHaslo.IndexOf(spolgloski[i].ToString());
+            if (posAkt > -1 && posUkr < 0)
             {
                 return true;
             }
         }
 
-        return Czy;
+        return false;
     }
 
     private bool CzySamogloski()
     {
-        var Czy = false;
         for (var i = 0; i < samogloski.Length; i++)
         {
-            var pos11 = aktHaslo.IndexOf(samogloski[i].ToString());
-            var pos12 = ukrHaslo.IndexOf(samogloski[i].ToString());
-            if (pos11 > -1 && pos12 < 0)
+            var posAkt = aktHaslo.IndexOf(samogloski[i].ToString());
+            var posUkr = ukrHaslo.IndexOf(samogloski[i].ToString());
+            if (posAkt > -1 && posUkr < 0)
             {
                 return true;
             }
         }
 
-        return Czy;
+        return false;
     }
 
     private string OdczytKlawiatury(int id, TouchCollection touchCollection)
@@ -265,16 +263,16 @@ partial class GameLevel : DrawableGameComponent
 
         // A decrypted entry has the form "question|line1^line2...". A list of more than 4 lines
         // matches no branch and yields four empty rows.
-        var dec = Decrypt(alPytania[heroAttr.ktHaslo], "ENCRYPTION_KEY_PLACEHOLDER");
+        var decrypted = Decrypt(alPytania[heroAttr.ktHaslo], "ENCRYPTION_KEY_PLACEHOLDER");
 
-        var a = dec.Split("|");
-        pytanieText = a[0];
-        var a1 = a[1].Split("^");
+        var entry = decrypted.Split("|");
+        pytanieText = entry[0];
+        var words = entry[1].Split("^");
 
         // With one or two lines of text, the top row is 11 cells wide and the bottom row 13. With
         // four lines, the outer rows are 11 cells wide. This matches the board shape in which the
         // first and last rows are two cells shorter.
-        if (a1.Length == 1)
+        if (words.Length == 1)
         {
             // This blank top row is 11 cells wide, matching the shorter outer rows.
             l1 = "###########";
@@ -282,102 +280,102 @@ partial class GameLevel : DrawableGameComponent
             // A row is centred with the odd extra padding placed on the left. Example: a 6-letter
             // word in a 13-cell row gets ceil(7/2) = 4 '#' before it and 3 after. Words longer
             // than the row produce no padding and an over-long row.
-            var cil = (int)Math.Ceiling((double)(13 - a1[0].Length) / 2);
-            for (var i = 0; i < cil; i++) l2 += "#";
+            var pad = (int)Math.Ceiling((double)(13 - words[0].Length) / 2);
+            for (var i = 0; i < pad; i++) l2 += "#";
 
-            l2 += a1[0];
+            l2 += words[0];
 
-            for (var i = 0; i < 13 - (cil + a1[0]
+            for (var i = 0; i < 13 - (pad + words[0]
                                               .Length); i++) l2 += "#";
 
             l3 = "#############";
             l4 = "#############";
         }
 
-        if (a1.Length == 2)
+        if (words.Length == 2)
         {
             l1 = "###########";
 
-            var cil = (int)Math.Ceiling((double)(13 - a1[0].Length) / 2);
-            for (var i = 0; i < cil; i++) l2 += "#";
+            var pad = (int)Math.Ceiling((double)(13 - words[0].Length) / 2);
+            for (var i = 0; i < pad; i++) l2 += "#";
 
-            l2 += a1[0];
+            l2 += words[0];
 
-            for (var i = 0; i < 13 - (cil + a1[0]
+            for (var i = 0; i < 13 - (pad + words[0]
                                               .Length); i++) l2 += "#";
 
-            cil = (int)Math.Ceiling((double)(13 - a1[1].Length) / 2);
-            for (var i = 0; i < cil; i++) l3 += "#";
+            pad = (int)Math.Ceiling((double)(13 - words[1].Length) / 2);
+            for (var i = 0; i < pad; i++) l3 += "#";
 
-            l3 += a1[1];
+            l3 += words[1];
 
-            for (var i = 0; i < 13 - (cil + a1[1]
+            for (var i = 0; i < 13 - (pad + words[1]
                                               .Length); i++) l3 += "#";
 
             l4 = "#############";
         }
 
-        if (a1.Length == 3)
+        if (words.Length == 3)
         {
-            var cil = (int)Math.Ceiling((double)(11 - a1[0].Length) / 2);
-            for (var i = 0; i < cil; i++) l1 += "#";
+            var pad = (int)Math.Ceiling((double)(11 - words[0].Length) / 2);
+            for (var i = 0; i < pad; i++) l1 += "#";
 
-            l1 += a1[0];
+            l1 += words[0];
 
-            for (var i = 0; i < 11 - (cil + a1[0]
+            for (var i = 0; i < 11 - (pad + words[0]
                                               .Length); i++) l1 += "#";
 
-            cil = (int)Math.Ceiling((double)(13 - a1[1].Length) / 2);
-            for (var i = 0; i < cil; i++) l2 += "#";
+            pad = (int)Math.Ceiling((double)(13 - words[1].Length) / 2);
+            for (var i = 0; i < pad; i++) l2 += "#";
 
-            l2 += a1[1];
+            l2 += words[1];
 
-            for (var i = 0; i < 13 - (cil + a1[1]
+            for (var i = 0; i < 13 - (pad + words[1]
                                               .Length); i++) l2 += "#";
 
-            cil = (int)Math.Ceiling((double)(13 - a1[2].Length) / 2);
-            for (var i = 0; i < cil; i++) l3 += "#";
+            pad = (int)Math.Ceiling((double)(13 - words[2].Length) / 2);
+            for (var i = 0; i < pad; i++) l3 += "#";
 
-            l3 += a1[2];
+            l3 += words[2];
 
-            for (var i = 0; i < 13 - (cil + a1[2]
+            for (var i = 0; i < 13 - (pad + words[2]
                                               .Length); i++) l3 += "#";
 
             l4 = "#############";
         }
 
-        if (a1.Length == 4)
+        if (words.Length == 4)
         {
-            var cil = (int)Math.Ceiling((double)(11 - a1[0].Length) / 2);
-            for (var i = 0; i < cil; i++) l1 += "#";
+            var pad = (int)Math.Ceiling((double)(11 - words[0].Length) / 2);
+            for (var i = 0; i < pad; i++) l1 += "#";
 
-            l1 += a1[0];
+            l1 += words[0];
 
-            for (var i = 0; i < 11 - (cil + a1[0]
+            for (var i = 0; i < 11 - (pad + words[0]
                                               .Length); i++) l1 += "#";
 
-            cil = (int)Math.Ceiling((double)(13 - a1[1].Length) / 2);
-            for (var i = 0; i < cil; i++) l2 += "#";
+            pad = (int)Math.Ceiling((double)(13 - words[1].Length) / 2);
+            for (var i = 0; i < pad; i++) l2 += "#";
 
-            l2 += a1[1];
+            l2 += words[1];
 
-            for (var i = 0; i < 13 - (cil + a1[1]
+            for (var i = 0; i < 13 - (pad + words[1]
                                               .Length); i++) l2 += "#";
 
-            cil = (int)Math.Ceiling((double)(13 - a1[2].Length) / 2);
-            for (var i = 0; i < cil; i++) l3 += "#";
+            pad = (int)Math.Ceiling((double)(13 - words[2].Length) / 2);
+            for (var i = 0; i < pad; i++) l3 += "#";
 
-            l3 += a1[2];
+            l3 += words[2];
 
-            for (var i = 0; i < 13 - (cil + a1[2]
+            for (var i = 0; i < 13 - (pad + words[2]
                                               .Length); i++) l3 += "#";
 
-            cil = (int)Math.Ceiling((double)(11 - a1[3].Length) / 2);
-            for (var i = 0; i < cil; i++) l4 += "#";
+            pad = (int)Math.Ceiling((double)(11 - words[3].Length) / 2);
+            for (var i = 0; i < pad; i++) l4 += "#";
 
-            l4 += a1[3];
+            l4 += words[3];
 
-            for (var i = 0; i < 11 - (cil + a1[3]
+            for (var i = 0; i < 11 - (pad + words[3]
                                               .Length); i++) l4 += "#";
         }
 
@@ -514,9 +512,9 @@ partial class GameLevel : DrawableGameComponent
             // so a 500 slot with 3 matches adds 1500. A letter already chosen scores 0 and is not
             // added again.
             var kasa = koloKasa[ktWhellPos];
-            var te = (Tools.Gracz)telefonGracze[telefonKtGracz];
-            te.score += kasa * wynik;
-            telefonGracze[telefonKtGracz] = te;
+            var gracz = (Tools.Gracz)telefonGracze[telefonKtGracz];
+            gracz.score += kasa * wynik;
+            telefonGracze[telefonKtGracz] = gracz;
 
             wybraneLitery += l;
         }
@@ -581,8 +579,8 @@ partial class GameLevel : DrawableGameComponent
         {
             var los = new Random();
             // Next's upper bound is exclusive, so any candidate in p can be picked.
-            var x = (float)los.Next(0, p.Count);
-            var czy = p[(int)x];
+            var x = los.Next(0, p.Count);
+            var czy = p[x];
             SprawdzSpolgloske(czy);
             automatLitera = czy;
             nextState = FazaState.State.Automat;
@@ -617,8 +615,8 @@ partial class GameLevel : DrawableGameComponent
         if (p.Count > 0)
         {
             var los = new Random();
-            var x = (float)los.Next(0, p.Count);
-            var czy = p[(int)x];
+            var x = los.Next(0, p.Count);
+            var czy = p[x];
             SprawdzSpolgloske(czy);
             automatLitera = czy;
             cWyswietlicWynik2 = true;
@@ -652,8 +650,8 @@ partial class GameLevel : DrawableGameComponent
         if (p.Count > 0)
         {
             var los = new Random();
-            var x = (float)los.Next(0, p.Count);
-            var czy = p[(int)x];
+            var x = los.Next(0, p.Count);
+            var czy = p[x];
             SprawdzSamogloske(czy);
             automatLitera = czy;
             nextState = FazaState.State.Automat;
@@ -687,8 +685,8 @@ partial class GameLevel : DrawableGameComponent
         if (p.Count > 0)
         {
             var los = new Random();
-            var x = (float)los.Next(0, p.Count);
-            var czy = p[(int)x];
+            var x = los.Next(0, p.Count);
+            var czy = p[x];
             SprawdzSamogloske(czy);
             automatLitera = czy;
             cWyswietlicWynik2 = true;
@@ -732,16 +730,16 @@ partial class GameLevel : DrawableGameComponent
     /// </summary>
     private bool ObliczBoot(int kt, float ratio, int co)
     {
-        var prob11 = (float)0;
-        var prob12 = (float)0;
-        var prob21 = (float)0;
-        var prob22 = (float)0;
-        var prob31 = (float)0;
-        var prob32 = (float)0;
-        var prob41 = (float)0;
-        var prob42 = (float)0;
-        var prob51 = (float)0;
-        var prob52 = (float)0;
+        var prob11 = 0f;
+        var prob12 = 0f;
+        var prob21 = 0f;
+        var prob22 = 0f;
+        var prob31 = 0f;
+        var prob32 = 0f;
+        var prob41 = 0f;
+        var prob42 = 0f;
+        var prob51 = 0f;
+        var prob52 = 0f;
 
         // For kt 0 the ratio is treated as a fraction after this division. For kt 1 and 2 only the
         // exact values 0 through 4 select a row for the prob4x and prob5x values; any other ratio
@@ -1059,130 +1057,130 @@ partial class GameLevel : DrawableGameComponent
     {
         // Wheel layouts are stored four per city, one per round, so ktRunda must stay in 0..3 for
         // a given ktCity.
-        wh11 = koloKl[ktCity * 4 + ktRunda];
-        ww11 = koloKs[ktCity * 4 + ktRunda];
+        whellSegments = koloKl[ktCity * 4 + ktRunda];
+        whellSegmentValues = koloKs[ktCity * 4 + ktRunda];
 
-        wr11 = new float[wh11.Length];
-        wd11 = new float[wh11.Length];
-        kws11 = new string[wh11.Length];
+        whellSegmentShifts = new float[whellSegments.Length];
+        whellSegmentWidths = new float[whellSegments.Length];
+        whellSegmentLabels = new string[whellSegments.Length];
 
         // Both arrays are sized for 45 slots, matching the 45 results KtoryWynik can return. A
         // wheel whose 'l', 'm' and 'w' widths (3, 2 and 1 slots) add up to more than 45 overflows
         // them.
-        kasa11 = new int[45];
-        wynik11 = new int[45];
+        slotKasa = new int[45];
+        slotSegments = new int[45];
 
         var cnt = 0;
 
-        for (var i = 0; i < wh11.Length; i++)
+        for (var i = 0; i < whellSegments.Length; i++)
         {
-            if (wh11[i].IndexOf('l') > -1)
+            if (whellSegments[i].IndexOf('l') > -1)
             {
-                wr11[i] = 1f;
-                wd11[i] = 3f;
-                if (ww11[i] > 0)
+                whellSegmentShifts[i] = 1f;
+                whellSegmentWidths[i] = 3f;
+                if (whellSegmentValues[i] > 0)
                 {
-                    kws11[i] = 'l' + ww11[i].ToString();
+                    whellSegmentLabels[i] = 'l' + whellSegmentValues[i].ToString();
                 }
-                else if (ww11[i] == -1)
+                else if (whellSegmentValues[i] == -1)
                 {
-                    kws11[i] = "l0";
+                    whellSegmentLabels[i] = "l0";
                 }
-                else if (ww11[i] == -2)
+                else if (whellSegmentValues[i] == -2)
                 {
-                    kws11[i] = "l_0";
+                    whellSegmentLabels[i] = "l_0";
                 }
-                else if (ww11[i] == -25)
+                else if (whellSegmentValues[i] == -25)
                 {
-                    kws11[i] = "l_25";
+                    whellSegmentLabels[i] = "l_25";
                 }
-                else if (ww11[i] == -50)
+                else if (whellSegmentValues[i] == -50)
                 {
-                    kws11[i] = "l_50";
+                    whellSegmentLabels[i] = "l_50";
                 }
 
 
                 // A wide segment fills three consecutive slots with the same value and segment
                 // index, so its chance of being hit is three times that of a 'w' segment.
-                kasa11[cnt] = ww11[i];
-                wynik11[cnt] = i;
+                slotKasa[cnt] = whellSegmentValues[i];
+                slotSegments[cnt] = i;
                 cnt++;
-                kasa11[cnt] = ww11[i];
-                wynik11[cnt] = i;
+                slotKasa[cnt] = whellSegmentValues[i];
+                slotSegments[cnt] = i;
                 cnt++;
-                kasa11[cnt] = ww11[i];
-                wynik11[cnt] = i;
+                slotKasa[cnt] = whellSegmentValues[i];
+                slotSegments[cnt] = i;
                 cnt++;
             }
 
-            if (wh11[i].IndexOf('m') > -1)
+            if (whellSegments[i].IndexOf('m') > -1)
             {
-                wr11[i] = 0.5f;
-                wd11[i] = 2f;
-                if (ww11[i] > 0)
+                whellSegmentShifts[i] = 0.5f;
+                whellSegmentWidths[i] = 2f;
+                if (whellSegmentValues[i] > 0)
                 {
-                    kws11[i] = 'm' + ww11[i].ToString();
+                    whellSegmentLabels[i] = 'm' + whellSegmentValues[i].ToString();
                 }
-                else if (ww11[i] == -1)
+                else if (whellSegmentValues[i] == -1)
                 {
-                    kws11[i] = "m0";
+                    whellSegmentLabels[i] = "m0";
                 }
-                else if (ww11[i] == -2)
+                else if (whellSegmentValues[i] == -2)
                 {
-                    kws11[i] = "m_0";
+                    whellSegmentLabels[i] = "m_0";
                 }
-                else if (ww11[i] == -25)
+                else if (whellSegmentValues[i] == -25)
                 {
-                    kws11[i] = "m_25";
+                    whellSegmentLabels[i] = "m_25";
                 }
-                else if (ww11[i] == -50)
+                else if (whellSegmentValues[i] == -50)
                 {
-                    kws11[i] = "m_50";
+                    whellSegmentLabels[i] = "m_50";
                 }
 
                 // A medium segment takes two consecutive slots.
-                kasa11[cnt] = ww11[i];
-                wynik11[cnt] = i;
+                slotKasa[cnt] = whellSegmentValues[i];
+                slotSegments[cnt] = i;
                 cnt++;
-                kasa11[cnt] = ww11[i];
-                wynik11[cnt] = i;
+                slotKasa[cnt] = whellSegmentValues[i];
+                slotSegments[cnt] = i;
                 cnt++;
             }
 
-            if (wh11[i].IndexOf('w') > -1)
+            if (whellSegments[i].IndexOf('w') > -1)
             {
-                wr11[i] = 0f;
-                wd11[i] = 1f;
-                if (ww11[i] > 0)
+                whellSegmentShifts[i] = 0f;
+                whellSegmentWidths[i] = 1f;
+                if (whellSegmentValues[i] > 0)
                 {
-                    kws11[i] = 'w' + ww11[i].ToString();
+                    whellSegmentLabels[i] = 'w' + whellSegmentValues[i].ToString();
                 }
-                else if (ww11[i] == -1)
+                else if (whellSegmentValues[i] == -1)
                 {
-                    kws11[i] = "w0";
+                    whellSegmentLabels[i] = "w0";
                 }
-                else if (ww11[i] == -2)
+                else if (whellSegmentValues[i] == -2)
                 {
-                    kws11[i] = "w_0";
+                    whellSegmentLabels[i] = "w_0";
                 }
-                else if (ww11[i] == -25)
+                else if (whellSegmentValues[i] == -25)
                 {
-                    kws11[i] = "w_25";
+                    whellSegmentLabels[i] = "w_25";
                 }
-                else if (ww11[i] == -50)
+                else if (whellSegmentValues[i] == -50)
                 {
-                    kws11[i] = "w_50";
+                    whellSegmentLabels[i] = "w_50";
                 }
 
                 // A narrow segment takes a single slot.
-                kasa11[cnt] = ww11[i];
-                wynik11[cnt] = i;
+                slotKasa[cnt] = whellSegmentValues[i];
+                slotSegments[cnt] = i;
                 cnt++;
             }
         }
 
         // After this, koloKasa is indexed by the slot number from KtoryWynik, not by the segment
         // index.
-        koloKasa = kasa11;
+        koloKasa = slotKasa;
     }
 }

@@ -115,14 +115,14 @@ namespace OkraglaFortuna
 
 
 
-                // imag holds the user's avatar and imag2 the first computer's (-1 until one is
+                // ktAvUser holds the user's avatar and ktAvKomputer the first computer's (-1 until one is
                 // chosen), so all three avatars end up different.
-                int imag = heroAttr.ktAv;
-                int imag2 = -1;
+                int ktAvUser = heroAttr.ktAv;
+                int ktAvKomputer = -1;
                 for (int i = 0; i < 2; i++)
                 {
-                    Random r_1 = new Random();
-                    int ktoraPlec = r_1.Next(0, 100);
+                    Random los = new Random();
+                    int ktoraPlec = los.Next(0, 100);
                     if (ktoraPlec < 50) { ktoraPlec = 0; } else { ktoraPlec = 1; }
 
 
@@ -131,22 +131,22 @@ namespace OkraglaFortuna
 
                     if (ktoraPlec == 0)
                     {
-                        gracz2.imie = this.imieM[r_1.Next(0, this.imieM.Count)].ToString();
+                        gracz2.imie = this.imieM[los.Next(0, this.imieM.Count)].ToString();
                     }
                     else
                     {
-                        gracz2.imie = this.imieW[r_1.Next(0, this.imieW.Count)].ToString();
+                        gracz2.imie = this.imieW[los.Next(0, this.imieW.Count)].ToString();
                     }
 
                     // Random.Next(1, 9) yields 1 to 8. At most two values are excluded, so the
                     // redraw loop always has six or more choices.
-                    gracz2.kt = r_1.Next(1, 9);
-                    while (gracz2.kt == imag || gracz2.kt == imag2)
+                    gracz2.kt = los.Next(1, 9);
+                    while (gracz2.kt == ktAvUser || gracz2.kt == ktAvKomputer)
                     {
-                        gracz2.kt = r_1.Next(1, 9);
+                        gracz2.kt = los.Next(1, 9);
                     }
 
-                    imag2 = gracz2.kt;
+                    ktAvKomputer = gracz2.kt;
 
 
 

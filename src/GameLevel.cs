@@ -97,7 +97,7 @@ namespace OkraglaFortuna
         int zli;
         public bool cButtonBackPress;
         bool cButtonInternet;
-        float kwTmp;
+        float lastPointerRotate;
         bool cStartGame;
         bool cConfirmProgress;
         float worldPosY;
@@ -198,12 +198,12 @@ namespace OkraglaFortuna
                 }
         }
 
-        float[] wr11, wd11;
-        string[] kws11;
-        int[] kasa11, wynik11;
+        float[] whellSegmentShifts, whellSegmentWidths;
+        string[] whellSegmentLabels;
+        int[] slotKasa, slotSegments;
         int ktCity;
-        string[] wh11;
-        int[] ww11;
+        string[] whellSegments;
+        int[] whellSegmentValues;
 
         string lng_game_name,
             lng_trening,

@@ -199,8 +199,8 @@ namespace OkraglaFortuna
             }
             try
             {
-                String hlm = File.ReadAllText(fileMainStorage);
-                String[] kt = hlm.Split('#');
+                String text = File.ReadAllText(fileMainStorage);
+                String[] kt = text.Split('#');
                 // Split always returns at least one element, so this test is always true; a file
                 // with fewer than seven fields throws on indexing and the catch returns the partly
                 // filled profile.
@@ -341,8 +341,8 @@ namespace OkraglaFortuna
             }
             try
             {
-                String hlm = File.ReadAllText(fileMainStorage);
-                String[] kt = hlm.Split('#');
+                String text = File.ReadAllText(fileMainStorage);
+                String[] kt = text.Split('#');
                 if (kt.Length > 0)
                 {
                     h.name = kt[0];
@@ -385,8 +385,8 @@ namespace OkraglaFortuna
                 (Environment.SpecialFolder.MyDocuments), "s_gt.sav");
             try
             {
-                String hlm = File.ReadAllText(fileMainStorage);
-                String[] kt = hlm.Split('#');
+                String text = File.ReadAllText(fileMainStorage);
+                String[] kt = text.Split('#');
                 int x = 1;
                 for (int i = 0; i < Convert.ToInt32(kt[0]); i++)
                 {
