@@ -13,23 +13,23 @@ namespace OkraglaFortuna
         /// </summary>
         void DrawPytanie(SpriteBatch spriteBatch, SpriteRender spriteRender, string str)
         {
-            Vector2 _VirtualScreenCenter = new Vector2((float)(maxWidth / 2), (float)(maxHeight / 2)) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            Vector2 virtualScreenCenter = new Vector2(maxWidth / 2, maxHeight / 2) * Settings.ScreenScale + Settings.ScreenCenterVector;
 
             // The panel is drawn at the virtual screen centre; the hit rectangles below are
             // offsets from that same point, so moving the panel means moving them as well.
-            spriteRender.DrawScale(buttonsTex.Sprite("rate"), new Vector2((float)(maxWidth / 2), (float)(maxHeight / 2)) * Settings.ScreenScale + Settings.ScreenCenterVector,
+            spriteRender.DrawScale(buttonsTex.Sprite("rate"), new Vector2(maxWidth / 2, maxHeight / 2) * Settings.ScreenScale + Settings.ScreenCenterVector,
                                   new Vector2(Settings.ScreenScale, Settings.ScreenScale), Microsoft.Xna.Framework.Color.White);
 
             // The No and Ok rectangles are set every frame from the current ScreenScale, so the
             // tap areas follow the panel when the scale or screen centre changes. No sits 30 units
             // lower than Ok in this dialog.
-            buttonConfirmNo.X = (int)(_VirtualScreenCenter.X - 300 * Settings.ScreenScale);
-            buttonConfirmNo.Y = (int)(_VirtualScreenCenter.Y + 40 * Settings.ScreenScale);
+            buttonConfirmNo.X = (int)(virtualScreenCenter.X - 300 * Settings.ScreenScale);
+            buttonConfirmNo.Y = (int)(virtualScreenCenter.Y + 40 * Settings.ScreenScale);
             buttonConfirmNo.Width = (int)(300 * Settings.ScreenScale);
             buttonConfirmNo.Height = (int)(140 * Settings.ScreenScale);
 
-            buttonConfirmOk.X = (int)(_VirtualScreenCenter.X + 15 * Settings.ScreenScale);
-            buttonConfirmOk.Y = (int)(_VirtualScreenCenter.Y + 10 * Settings.ScreenScale);
+            buttonConfirmOk.X = (int)(virtualScreenCenter.X + 15 * Settings.ScreenScale);
+            buttonConfirmOk.Y = (int)(virtualScreenCenter.Y + 10 * Settings.ScreenScale);
             buttonConfirmOk.Width = (int)(300 * Settings.ScreenScale);
             buttonConfirmOk.Height = (int)(140 * Settings.ScreenScale);
 
@@ -43,7 +43,7 @@ namespace OkraglaFortuna
             // origin. With a 400-unit-wide line, ScreenScale 1.5 and scale 0.7 the width is 420
             // pixels, so the text starts 210 pixels left of centre.
             dim = new Vector2(latoFontBold.MeasureString(str_c[0]).X * Settings.ScreenScale * scale, 0);
-            Vector2 center = new Vector2((float)(maxWidth / 2), (float)(maxHeight / 2 - 100)) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            Vector2 center = new Vector2(maxWidth / 2, maxHeight / 2 - 100) * Settings.ScreenScale + Settings.ScreenCenterVector;
             center.X = center.X - dim.X / 2.0f;
 
             spriteBatch.DrawString(latoFontBold, str_c[0], center, Microsoft.Xna.Framework.Color.White, 0,
@@ -51,7 +51,7 @@ namespace OkraglaFortuna
             if (str_c.Length > 1)
             {
                 dim = new Vector2(latoFontBold.MeasureString(str_c[1]).X * Settings.ScreenScale * scale, 0);
-                center = new Vector2((float)(maxWidth / 2), (float)(maxHeight / 2 - 50)) * Settings.ScreenScale + Settings.ScreenCenterVector;
+                center = new Vector2(maxWidth / 2, maxHeight / 2 - 50) * Settings.ScreenScale + Settings.ScreenCenterVector;
                 center.X = center.X - dim.X / 2.0f;
 
                 spriteBatch.DrawString(latoFontBold, str_c[1], center, Microsoft.Xna.Framework.Color.White, 0,
@@ -67,24 +67,24 @@ namespace OkraglaFortuna
         void DrawExitConfirm(SpriteBatch spriteBatch, SpriteRender spriteRender)
         {
 
-            Vector2 _VirtualScreenCenter = new Vector2((float)(maxWidth / 2), (float)(maxHeight / 2)) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            Vector2 virtualScreenCenter = new Vector2(maxWidth / 2, maxHeight / 2) * Settings.ScreenScale + Settings.ScreenCenterVector;
 
-            spriteRender.DrawScale(buttonsTex.Sprite("exit2"), new Vector2((float)(maxWidth / 2), (float)(maxHeight / 2)) * Settings.ScreenScale + Settings.ScreenCenterVector,
+            spriteRender.DrawScale(buttonsTex.Sprite("exit2"), new Vector2(maxWidth / 2, maxHeight / 2) * Settings.ScreenScale + Settings.ScreenCenterVector,
                                   new Vector2(Settings.ScreenScale, Settings.ScreenScale), Microsoft.Xna.Framework.Color.White);
 
 
-            buttonConfirmNo.X = (int)(_VirtualScreenCenter.X - 281 * Settings.ScreenScale);
-            buttonConfirmNo.Y = (int)(_VirtualScreenCenter.Y + 128 * Settings.ScreenScale);
+            buttonConfirmNo.X = (int)(virtualScreenCenter.X - 281 * Settings.ScreenScale);
+            buttonConfirmNo.Y = (int)(virtualScreenCenter.Y + 128 * Settings.ScreenScale);
             buttonConfirmNo.Width = (int)(252 * Settings.ScreenScale);
             buttonConfirmNo.Height = (int)(124 * Settings.ScreenScale);
 
-            buttonConfirmOk.X = (int)(_VirtualScreenCenter.X + 7 * Settings.ScreenScale);
-            buttonConfirmOk.Y = (int)(_VirtualScreenCenter.Y + 100 * Settings.ScreenScale);
+            buttonConfirmOk.X = (int)(virtualScreenCenter.X + 7 * Settings.ScreenScale);
+            buttonConfirmOk.Y = (int)(virtualScreenCenter.Y + 100 * Settings.ScreenScale);
             buttonConfirmOk.Width = (int)(252 * Settings.ScreenScale);
             buttonConfirmOk.Height = (int)(124 * Settings.ScreenScale);
 
-            buttonAli.X = (int)(_VirtualScreenCenter.X - 207 * Settings.ScreenScale);
-            buttonAli.Y = (int)(_VirtualScreenCenter.Y - 225 * Settings.ScreenScale);
+            buttonAli.X = (int)(virtualScreenCenter.X - 207 * Settings.ScreenScale);
+            buttonAli.Y = (int)(virtualScreenCenter.Y - 225 * Settings.ScreenScale);
             buttonAli.Width = (int)(450 * Settings.ScreenScale);
             buttonAli.Height = (int)(210 * Settings.ScreenScale);
 
@@ -97,7 +97,7 @@ namespace OkraglaFortuna
 
             // buttonMilion is stored as a position, not a rectangle, and the image is drawn at
             // 0.82 of ScreenScale, so its drawn area does not match buttonAli exactly.
-            buttonMilion = _VirtualScreenCenter + new Vector2(-202 * Settings.ScreenScale, -222 * Settings.ScreenScale);
+            buttonMilion = virtualScreenCenter + new Vector2(-202 * Settings.ScreenScale, -222 * Settings.ScreenScale);
 
             spriteRender.DrawScale(opcjeTex.Sprite(image_name), buttonMilion,
                                   new Vector2(Settings.ScreenScale * 0.82f, Settings.ScreenScale * 0.82f), Microsoft.Xna.Framework.Color.White);
@@ -110,14 +110,14 @@ namespace OkraglaFortuna
         /// </summary>
         void DrawInternetConfirm(SpriteBatch spriteBatch, SpriteRender spriteRender)
         {
-            Vector2 _VirtualScreenCenter = new Vector2((float)(maxWidth / 2), (float)(maxHeight / 2)) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            Vector2 virtualScreenCenter = new Vector2(maxWidth / 2, maxHeight / 2) * Settings.ScreenScale + Settings.ScreenCenterVector;
 
-            spriteRender.DrawScale(buttonsTex.Sprite("internet"), new Vector2((float)(maxWidth / 2), (float)(maxHeight / 2)) * Settings.ScreenScale + Settings.ScreenCenterVector,
+            spriteRender.DrawScale(buttonsTex.Sprite("internet"), new Vector2(maxWidth / 2, maxHeight / 2) * Settings.ScreenScale + Settings.ScreenCenterVector,
                                   new Vector2(Settings.ScreenScale, Settings.ScreenScale), Microsoft.Xna.Framework.Color.White);
 
 
-            buttonConfirmOk.X = (int)(_VirtualScreenCenter.X + 15 * Settings.ScreenScale);
-            buttonConfirmOk.Y = (int)(_VirtualScreenCenter.Y + 45 * Settings.ScreenScale);
+            buttonConfirmOk.X = (int)(virtualScreenCenter.X + 15 * Settings.ScreenScale);
+            buttonConfirmOk.Y = (int)(virtualScreenCenter.Y + 45 * Settings.ScreenScale);
             buttonConfirmOk.Width = (int)(300 * Settings.ScreenScale);
             buttonConfirmOk.Height = (int)(140 * Settings.ScreenScale);
 
@@ -126,7 +126,7 @@ namespace OkraglaFortuna
             Vector2 dim;
             float scale = 0.7f;
             dim = new Vector2(latoFontBold.MeasureString(str_c[0]).X * Settings.ScreenScale * scale, 0);
-            Vector2 center = new Vector2((float)(maxWidth / 2), (float)(maxHeight / 2 - 100)) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            Vector2 center = new Vector2(maxWidth / 2, maxHeight / 2 - 100) * Settings.ScreenScale + Settings.ScreenCenterVector;
             center.X = center.X - dim.X / 2.0f;
 
             spriteBatch.DrawString(latoFontBold, str_c[0], center, Microsoft.Xna.Framework.Color.White, 0,
@@ -134,7 +134,7 @@ namespace OkraglaFortuna
             if (str_c.Length > 1)
             {
                 dim = new Vector2(latoFontBold.MeasureString(str_c[1]).X * Settings.ScreenScale * scale, 0);
-                center = new Vector2((float)(maxWidth / 2), (float)(maxHeight / 2 - 50)) * Settings.ScreenScale + Settings.ScreenCenterVector;
+                center = new Vector2(maxWidth / 2, maxHeight / 2 - 50) * Settings.ScreenScale + Settings.ScreenCenterVector;
                 center.X = center.X - dim.X / 2.0f;
 
                 spriteBatch.DrawString(latoFontBold, str_c[1], center, Microsoft.Xna.Framework.Color.White, 0,
@@ -149,14 +149,14 @@ namespace OkraglaFortuna
         /// </summary>
         void DrawInfoConfirm(SpriteBatch spriteBatch, SpriteRender spriteRender)
         {
-            Vector2 _VirtualScreenCenter = new Vector2((float)(maxWidth / 2), (float)(maxHeight / 2)) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            Vector2 virtualScreenCenter = new Vector2(maxWidth / 2, maxHeight / 2) * Settings.ScreenScale + Settings.ScreenCenterVector;
 
-            spriteRender.DrawScale(buttonsTex.Sprite("internet"), new Vector2((float)(maxWidth / 2), (float)(maxHeight / 2)) * Settings.ScreenScale + Settings.ScreenCenterVector,
+            spriteRender.DrawScale(buttonsTex.Sprite("internet"), new Vector2(maxWidth / 2, maxHeight / 2) * Settings.ScreenScale + Settings.ScreenCenterVector,
                                   new Vector2(Settings.ScreenScale, Settings.ScreenScale), Microsoft.Xna.Framework.Color.White);
 
 
-            buttonConfirmOk.X = (int)(_VirtualScreenCenter.X + 15 * Settings.ScreenScale);
-            buttonConfirmOk.Y = (int)(_VirtualScreenCenter.Y + 45 * Settings.ScreenScale);
+            buttonConfirmOk.X = (int)(virtualScreenCenter.X + 15 * Settings.ScreenScale);
+            buttonConfirmOk.Y = (int)(virtualScreenCenter.Y + 45 * Settings.ScreenScale);
             buttonConfirmOk.Width = (int)(300 * Settings.ScreenScale);
             buttonConfirmOk.Height = (int)(140 * Settings.ScreenScale);
 
@@ -164,7 +164,7 @@ namespace OkraglaFortuna
             Vector2 dim;
             float scale = 0.6f;
             dim = new Vector2(latoFontBold.MeasureString(str_c[0]).X * Settings.ScreenScale * scale, 0);
-            Vector2 center = new Vector2((float)(maxWidth / 2), (float)(maxHeight / 2 - 100)) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            Vector2 center = new Vector2(maxWidth / 2, maxHeight / 2 - 100) * Settings.ScreenScale + Settings.ScreenCenterVector;
             center.X = center.X - dim.X / 2.0f;
 
             spriteBatch.DrawString(latoFontBold, str_c[0], center, Microsoft.Xna.Framework.Color.White, 0,
@@ -172,7 +172,7 @@ namespace OkraglaFortuna
             if (str_c.Length > 1)
             {
                 dim = new Vector2(latoFontBold.MeasureString(str_c[1]).X * Settings.ScreenScale * scale, 0);
-                center = new Vector2((float)(maxWidth / 2), (float)(maxHeight / 2 - 50)) * Settings.ScreenScale + Settings.ScreenCenterVector;
+                center = new Vector2(maxWidth / 2, maxHeight / 2 - 50) * Settings.ScreenScale + Settings.ScreenCenterVector;
                 center.X = center.X - dim.X / 2.0f;
 
                 spriteBatch.DrawString(latoFontBold, str_c[1], center, Microsoft.Xna.Framework.Color.White, 0,
@@ -226,7 +226,7 @@ namespace OkraglaFortuna
 
             // The options button is pinned 62 scaled units from the right edge of the real
             // viewport, not the virtual layout, so it stays in the corner on any aspect ratio.
-            buttonOpc = new Vector2((float)base.GraphicsDevice.Viewport.Width - 62 * Settings.ScreenScale, 20 * Settings.ScreenScale);
+            buttonOpc = new Vector2(base.GraphicsDevice.Viewport.Width - 62 * Settings.ScreenScale, 20 * Settings.ScreenScale);
             spriteRender.DrawScale(menuTex.Sprite("c"), buttonOpc,
                               new Vector2(Settings.ScreenScale, Settings.ScreenScale), Microsoft.Xna.Framework.Color.White);
 
@@ -234,26 +234,26 @@ namespace OkraglaFortuna
 
             //***************** POZIOM 1:
 
-            button1 = new Vector2((float)(maxWidth / 2 - maxWidth / 6), top + 130) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            button1 = new Vector2(maxWidth / 2 - maxWidth / 6, top + 130) * Settings.ScreenScale + Settings.ScreenCenterVector;
             spriteRender.DrawScale(menuTex.Sprite("m1"), button1,
                                     new Vector2(Settings.ScreenScale * 0.8f, Settings.ScreenScale * 0.8f), Microsoft.Xna.Framework.Color.White);
 
             Vector2 dim;
             float scale = 0.4f;
             dim = new Vector2(latoFontBold.MeasureString(lng_turniej).X * Settings.ScreenScale * scale, 0);
-            Vector2 center = new Vector2((float)(maxWidth / 2 - maxWidth / 6), top + 130 + 110) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            Vector2 center = new Vector2(maxWidth / 2 - maxWidth / 6, top + 130 + 110) * Settings.ScreenScale + Settings.ScreenCenterVector;
             center.X = center.X - dim.X / 2.0f;
 
             spriteBatch.DrawString(latoFontBold, lng_turniej, center, Microsoft.Xna.Framework.Color.White, 0,
                                 new Vector2(0, 0.0f), Settings.ScreenScale * scale, SpriteEffects.None, 1);
 
             //************** POZIOM 2:
-            button2 = new Vector2((float)(maxWidth / 2 + maxWidth / 6), top + 130) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            button2 = new Vector2(maxWidth / 2 + maxWidth / 6, top + 130) * Settings.ScreenScale + Settings.ScreenCenterVector;
             spriteRender.DrawScale(menuTex.Sprite("m2"), button2,
                                     new Vector2(Settings.ScreenScale * 0.8f, Settings.ScreenScale * 0.8f), Microsoft.Xna.Framework.Color.White);
 
             dim = new Vector2(latoFontBold.MeasureString(lng_world).X * Settings.ScreenScale * scale, 0);
-            center = new Vector2((float)(maxWidth / 2 + maxWidth / 6), top + 130 + 110) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            center = new Vector2(maxWidth / 2 + maxWidth / 6, top + 130 + 110) * Settings.ScreenScale + Settings.ScreenCenterVector;
             center.X = center.X - dim.X / 2.0f;
 
             spriteBatch.DrawString(latoFontBold, lng_world, center, Microsoft.Xna.Framework.Color.White, 0,
@@ -262,10 +262,10 @@ namespace OkraglaFortuna
             //************** POZIOM 3:
             top += 120;
 
-            button3 = new Vector2((float)(maxWidth / 2 - maxWidth / 6), top + 300) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            button3 = new Vector2(maxWidth / 2 - maxWidth / 6, top + 300) * Settings.ScreenScale + Settings.ScreenCenterVector;
 
             dim = new Vector2(latoFontBold.MeasureString(lng_trening).X * Settings.ScreenScale * scale, 0);
-            center = new Vector2((float)(maxWidth / 2 - maxWidth / 6), top + 300 + 110) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            center = new Vector2(maxWidth / 2 - maxWidth / 6, top + 300 + 110) * Settings.ScreenScale + Settings.ScreenCenterVector;
             center.X = center.X - dim.X / 2.0f;
 
             spriteRender.DrawScale(menuTex.Sprite("m3"), button3,
@@ -274,10 +274,10 @@ namespace OkraglaFortuna
             spriteBatch.DrawString(latoFontBold, lng_trening, center, Microsoft.Xna.Framework.Color.White, 0,
                                     new Vector2(0, 0.0f), Settings.ScreenScale * scale, SpriteEffects.None, 1);
 
-            button4 = new Vector2((float)(maxWidth / 2 + maxWidth / 6), top + 300) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            button4 = new Vector2(maxWidth / 2 + maxWidth / 6, top + 300) * Settings.ScreenScale + Settings.ScreenCenterVector;
 
             dim = new Vector2(latoFontBold.MeasureString(lng_rywalizacja).X * Settings.ScreenScale * scale, 0);
-            center = new Vector2((float)(maxWidth / 2 + maxWidth / 6), top + 300 + 110) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            center = new Vector2(maxWidth / 2 + maxWidth / 6, top + 300 + 110) * Settings.ScreenScale + Settings.ScreenCenterVector;
             center.X = center.X - dim.X / 2.0f;
 
             spriteRender.DrawScale(menuTex.Sprite("m4"), button4,
@@ -292,7 +292,7 @@ namespace OkraglaFortuna
             {
                 // It is placed 300 scaled units above the second mode button and 205 units from
                 // the right edge.
-                buttonRate = new Vector2((float)base.GraphicsDevice.Viewport.Width - 205 * Settings.ScreenScale, button2.Y - 300 * Settings.ScreenScale);
+                buttonRate = new Vector2(base.GraphicsDevice.Viewport.Width - 205 * Settings.ScreenScale, button2.Y - 300 * Settings.ScreenScale);
                 string image_name = "rate_pl";
                 if (language != "pl")
                 {

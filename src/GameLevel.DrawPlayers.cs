@@ -202,7 +202,7 @@ namespace OkraglaFortuna
             // must exist in avatarsTex.
             l += kt;
 
-            spriteRender.DrawEne(
+            spriteRender.DrawTopPart(
                 avatarsTex.Sprite(l),
                 new Vector2(x, 340) * Settings.ScreenScale
                 + Settings.ScreenCenterVector,
@@ -211,28 +211,28 @@ namespace OkraglaFortuna
 
             string b = "p1";
             if (akt) b = "p2";
-            float posX = 180;
+            float posY = 180;
             // Each plate sits 29 units below the one above it, so the rows are at 180, 209 and
             // 238. The text in each row starts 2 units lower than its plate.
             float posYofs = 29;
 
             spriteRender.DrawScale(
                 keyboardTex.Sprite(b),
-                new Vector2(x, posX) * Settings.ScreenScale
+                new Vector2(x, posY) * Settings.ScreenScale
                 + Settings.ScreenCenterVector,
                 new Vector2(Settings.ScreenScale, Settings.ScreenScale),
                 Color.White, 0, SpriteEffects.None);
 
             spriteRender.DrawScale(
                 keyboardTex.Sprite("p3"),
-                new Vector2(x, posX + posYofs) * Settings.ScreenScale
+                new Vector2(x, posY + posYofs) * Settings.ScreenScale
                 + Settings.ScreenCenterVector,
                 new Vector2(Settings.ScreenScale, Settings.ScreenScale),
                 Color.White, 0, SpriteEffects.None);
 
             spriteRender.DrawScale(
                 keyboardTex.Sprite("p4"),
-                new Vector2(x, posX + posYofs + posYofs) * Settings.ScreenScale
+                new Vector2(x, posY + posYofs + posYofs) * Settings.ScreenScale
                 + Settings.ScreenCenterVector,
                 new Vector2(Settings.ScreenScale, Settings.ScreenScale),
                 Color.White, 0, SpriteEffects.None);
@@ -244,7 +244,7 @@ namespace OkraglaFortuna
             float textWidth;
             string f;
             f = name;
-            textInfoPos0 = new Vector2(x * Settings.ScreenScale, (posX + 2) * Settings.ScreenScale);
+            textInfoPos0 = new Vector2(x * Settings.ScreenScale, (posY + 2) * Settings.ScreenScale);
             textWidth = latoFontBold.MeasureString(f).X * (Settings.ScreenScale * textSize);
             // Shifting left by half the scaled width centres the string on x. For example, a 100
             // px wide string at scale 0.35 moves left by 17.5 px.
@@ -260,7 +260,7 @@ namespace OkraglaFortuna
 
             f = score.ToString().Trim();
             if (f == "") f = "0";
-            textInfoPos0 = new Vector2(x * Settings.ScreenScale, (posX + 2 + posYofs) * Settings.ScreenScale);
+            textInfoPos0 = new Vector2(x * Settings.ScreenScale, (posY + 2 + posYofs) * Settings.ScreenScale);
             textWidth = latoFontBold.MeasureString(f).X * (Settings.ScreenScale * textSize);
             textInfoPos0.X -= textWidth / 2;
             spriteBatch.DrawString(
@@ -274,7 +274,7 @@ namespace OkraglaFortuna
 
             f = maxScore.ToString().Trim();
             if (f == "") f = "0";
-            textInfoPos0 = new Vector2(x * Settings.ScreenScale, (posX + 2 + posYofs + posYofs) * Settings.ScreenScale);
+            textInfoPos0 = new Vector2(x * Settings.ScreenScale, (posY + 2 + posYofs + posYofs) * Settings.ScreenScale);
             textWidth = latoFontBold.MeasureString(f).X * (Settings.ScreenScale * textSize);
             textInfoPos0.X -= textWidth / 2;
             spriteBatch.DrawString(
@@ -577,7 +577,7 @@ namespace OkraglaFortuna
             Tools.Gracz gracz = (Tools.Gracz)telefonGracze[telefonKtGracz];
             Vector2 textSize2 = new Vector2(latoFontBold.MeasureString(gracz.imie).X * Settings.ScreenScale * textSize, 0);
 
-            Vector2 textPos = new Vector2((float)(maxWidth / 2), vertical + 10) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            Vector2 textPos = new Vector2(maxWidth / 2, vertical + 10) * Settings.ScreenScale + Settings.ScreenCenterVector;
             textPos.X -= (textSize2.X / 2);
             spriteBatch.DrawString(
                 latoFontBold,

@@ -272,7 +272,7 @@ partial class GameLevel : DrawableGameComponent
                     zliBravo = 22;
                     ktBravo = 1;
                     FazaState.state = FazaState.State.RozwiazanieOK;
-                    PlaySfx(4);
+                    PlaySfx((int)Tools.TypSFX.win);
                 }
                 else
                 {

@@ -60,7 +60,7 @@ partial class GameLevel : DrawableGameComponent
                     TouchLocationState.Pressed, TouchLocationState.Pressed))
                     if (wybraneLitery.IndexOf(k.key) < 0)
                     {
-                        PlaySfx(1);
+                        PlaySfx((int)Tools.TypSFX.button);
                         return k.key;
                     }
             }
@@ -74,7 +74,7 @@ partial class GameLevel : DrawableGameComponent
                     TouchLocationState.Pressed, TouchLocationState.Pressed))
                     if (wybraneLitery.IndexOf(k.key) < 0)
                     {
-                        PlaySfx(1);
+                        PlaySfx((int)Tools.TypSFX.button);
                         return k.key;
                     }
             }
@@ -88,7 +88,7 @@ partial class GameLevel : DrawableGameComponent
                     TouchLocationState.Pressed, TouchLocationState.Pressed))
                     if (wybraneLitery.IndexOf(k.key) < 0)
                     {
-                        PlaySfx(1);
+                        PlaySfx((int)Tools.TypSFX.button);
                         return k.key;
                     }
             }
@@ -526,7 +526,7 @@ partial class GameLevel : DrawableGameComponent
         if (wynik > 0)
             PlaySfx(2);
         else
-            PlaySfx(3);
+            PlaySfx((int)Tools.TypSFX.wrongMove);
 
         return wynik > 0;
     }
@@ -557,7 +557,7 @@ partial class GameLevel : DrawableGameComponent
         if (wynik > 0)
             PlaySfx(2);
         else
-            PlaySfx(3);
+            PlaySfx((int)Tools.TypSFX.wrongMove);
 
         return wynik > 0;
     }
@@ -714,7 +714,7 @@ partial class GameLevel : DrawableGameComponent
             zliBravo = 22;
             ktBravo = 1;
             FazaState.state = FazaState.State.RozwiazanieOK;
-            PlaySfx(4);
+            PlaySfx((int)Tools.TypSFX.win);
             nextAutomat = true;
         }
         else

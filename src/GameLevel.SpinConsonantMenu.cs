@@ -688,7 +688,7 @@ namespace OkraglaFortuna
                         {
                             cOpcje = false;
                         }
-                        if (TouchSelect(new Rectangle((int)buttonPP.X, (int)buttonPP.Y, (int)((float)opcjeTex.Sprite("pp").Size.X * opcScale), (int)((float)opcjeTex.Sprite("pp").Size.Y * opcScale)), TouchLocationState.Released, TouchLocationState.Released))
+                        if (TouchSelect(new Rectangle((int)buttonPP.X, (int)buttonPP.Y, (int)(opcjeTex.Sprite("pp").Size.X * opcScale), (int)(opcjeTex.Sprite("pp").Size.Y * opcScale)), TouchLocationState.Released, TouchLocationState.Released))
                         {
                             PolitykaPrywatnosci();
                         }
@@ -768,7 +768,7 @@ namespace OkraglaFortuna
                             for (int i = 0; i < buttonChLang.Length; i++)
                             {
                                 ButtonLang button = buttonChLang[i];
-                                if (TouchSelect(new Rectangle((int)buttonChLang[i].x, (int)buttonChLang[i].y, (int)((float)buttonChLang[i].w * button.scale), (int)((float)buttonChLang[i].h * button.scale)), TouchLocationState.Released, TouchLocationState.Released))
+                                if (TouchSelect(new Rectangle((int)buttonChLang[i].x, (int)buttonChLang[i].y, (int)(buttonChLang[i].w * button.scale), (int)(buttonChLang[i].h * button.scale)), TouchLocationState.Released, TouchLocationState.Released))
                                 {
                                     // A language change advances the phrase index and prepares a
                                     // new phrase, because phrases come from the newly loaded

@@ -271,7 +271,7 @@ namespace OkraglaFortuna
                     // the speed loses 0.0000036 + 0.00001 = 0.0000136. The fixed part makes the
                     // speed reach zero instead of only shrinking. The loss is counted per frame,
                     // not per millisecond.
-                    float b = 0.0000035714286f + (float)kreciol / 1000;
+                    float b = 0.0000035714286f + kreciol / 1000;
                     kreciol -= b;
                     // Clamp to 0 so the wheel never turns backwards, then show the result and play
                     // its sound.
@@ -292,7 +292,7 @@ namespace OkraglaFortuna
 
 
                     dtFrame = nowTime - previousFrameChangeTime;
-                    timePerFrame = TimeSpan.FromSeconds(0.20000000298023224);
+                    timePerFrame = TimeSpan.FromSeconds(0.2f);
                     if (dtFrame > timePerFrame)
                     {
                         previousFrameChangeTime = nowTime;
@@ -541,7 +541,7 @@ namespace OkraglaFortuna
                 this.nowTimeZ = gameTime.TotalGameTime;
 
                 this.dtFrameZ = nowTimeZ - this.previousFrameChangeTimeZ;
-                this.timePerFrameZ = TimeSpan.FromSeconds(0.019999999552965164);
+                this.timePerFrameZ = TimeSpan.FromSeconds(0.02f);
                 if (this.dtFrameZ > this.timePerFrameZ)
                 {
                     this.previousFrameChangeTimeZ = nowTimeZ;

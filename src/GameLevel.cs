@@ -252,9 +252,9 @@ namespace OkraglaFortuna
         /// </summary>
         public void SetupScale()
         {
-            // The float casts keep the ratio fractional. Integer division would turn 1080/720 into
+            // The float cast keeps the ratio fractional. Integer division would turn 1080/720 into
             // 1.
-            Settings.ScreenScale = (float)base.GraphicsDevice.Viewport.Height / (float)(maxHeight);
+            Settings.ScreenScale = (float)base.GraphicsDevice.Viewport.Height / maxHeight;
             float fScreenFitHeight = maxHeight * Settings.ScreenScale;
             float fScreenFitWidth = maxWidth * Settings.ScreenScale;
             // Either offset goes negative when the fitted size is larger than the viewport on that

@@ -87,7 +87,7 @@ namespace OkraglaFortuna
         /// Draws only the top height rows of the stored frame and keeps the full frame's origin.
         /// For a rotated frame, those stored rows run along the on-screen width.
         /// </summary>
-        public void DrawEne(SpriteFrame sprite, Vector2 position, int height, Color? color = null, float rotation = 0.0f, float scale = 1.0f, SpriteEffects spriteEffects = SpriteEffects.None)
+        public void DrawTopPart(SpriteFrame sprite, Vector2 position, int height, Color? color = null, float rotation = 0.0f, float scale = 1.0f, SpriteEffects spriteEffects = SpriteEffects.None)
         {
             Vector2 origin = sprite.Origin;
             if (sprite.IsRotated)
@@ -124,7 +124,7 @@ namespace OkraglaFortuna
         /// Draws only the left width columns of the stored frame, with the full frame's origin and
         /// flip handling.
         /// </summary>
-        public void DrawEneEnemy(SpriteFrame sprite, Vector2 position, int width, Color? color = null, float rotation = 0.0f, float scale = 1.0f, SpriteEffects spriteEffects = SpriteEffects.None)
+        public void DrawLeftPart(SpriteFrame sprite, Vector2 position, int width, Color? color = null, float rotation = 0.0f, float scale = 1.0f, SpriteEffects spriteEffects = SpriteEffects.None)
         {
             Vector2 origin = sprite.Origin;
             if (sprite.IsRotated)

@@ -468,11 +468,9 @@ namespace OkraglaFortuna
             int x = 0;
             GameSetup gameSetup1 = new GameSetup();
             gameSetup1.wersja = v[x]; x++;
-            int tmp1 = v[x]; x++;
             // Any value other than 1, including 0 from a short or empty file, means off.
-            gameSetup1.music = tmp1 == 1 ? true : false;
-            int tmp2 = v[x]; x++;
-            gameSetup1.sfx = tmp2 == 1 ? true : false;
+            gameSetup1.music = v[x] == 1 ? true : false; x++;
+            gameSetup1.sfx = v[x] == 1 ? true : false; x++;
             return gameSetup1;
         }
 
