@@ -31,8 +31,6 @@ void DrawWyborGracza(SpriteBatch spriteBatch,SpriteRender spriteRender)
 	int pos;
 	pos=0;
 
-	Vector2 Pos=new Vector2(0,0);
-
 	// Each phone player gets a 160x160 (times skala) tap box centred on its avatar; slots advance
 	// 178 units down, scaled by skala.
 	for(int slot=0;slot<telefonGracze.Count;slot++)
@@ -135,9 +133,9 @@ void DrawWyborGracza(SpriteBatch spriteBatch,SpriteRender spriteRender)
 
 
 	//gotowe
-	float skalaTmp;
-	skalaTmp=487;
-			buttonAnuluj1=new Vector2(257.0f,posy+skalaTmp)*Settings.ScreenScale+Settings.ScreenCenterVector;
+	float offsetY;
+	offsetY=487;
+			buttonAnuluj1=new Vector2(257.0f,posy+offsetY)*Settings.ScreenScale+Settings.ScreenCenterVector;
 			// This button is drawn, then buttonAnuluj1 is overwritten below, so only the second
 			// position is kept for taps.
 			spriteRender.DrawScale(keyboardTex.Sprite("bk5"),
@@ -172,13 +170,13 @@ void DrawWyborGracza(SpriteBatch spriteBatch,SpriteRender spriteRender)
 	Vector2 pos2=new Vector2(maxWidth/2-keyboardTex.Sprite("bk5").Size.X/2,posy+(12));
 
 	skala2=0.4f;
-	Vector2 r,r2,r3;
-	r=keyboardTex.Sprite("bk5").Size;
-	r2=new Vector2(latoFontBold.MeasureString(txt).X,latoFontBold.MeasureString(txt).Y)*skala2;
-	r3=pos2+new Vector2(r.X/2-(r2.X/2),r.Y/2-(r2.Y/2));
+	Vector2 bk5Size,txtSize,txtPos;
+	bk5Size=keyboardTex.Sprite("bk5").Size;
+	txtSize=new Vector2(latoFontBold.MeasureString(txt).X,latoFontBold.MeasureString(txt).Y)*skala2;
+	txtPos=pos2+new Vector2(bk5Size.X/2-(txtSize.X/2),bk5Size.Y/2-(txtSize.Y/2));
 	spriteBatch.DrawString(latoFontBold,
 						txt,
-					r3*Settings.ScreenScale+Settings.ScreenCenterVector,
+					txtPos*Settings.ScreenScale+Settings.ScreenCenterVector,
 					Color.White,
 					0,
 					new Vector2(0,0),

@@ -95,7 +95,7 @@ namespace OkraglaFortuna
                         czyPass = false;
                     }
                 }
-                if ((int)((Tools.Gracz)telefonGracze[telefonKtGracz]).gracz == 0)
+                if (((Tools.Gracz)telefonGracze[telefonKtGracz]).gracz == Tools.RodzajGracza.user)
                 {
                     czyPass = true;
                 }
@@ -149,7 +149,7 @@ namespace OkraglaFortuna
                 }
                 else
                 {
-                    if ((int)((Tools.Gracz)telefonGracze[telefonKtGracz]).gracz == 0)
+                    if (((Tools.Gracz)telefonGracze[telefonKtGracz]).gracz == Tools.RodzajGracza.user)
                     {
                         FazaState.state = FazaState.State.WyborAkcji;
                     }
@@ -252,10 +252,10 @@ namespace OkraglaFortuna
             Tools.Gracz gr1 = (Tools.Gracz)telefonGracze[0];
             data.g1 = new Tools.GraczS();
 
-            // The save format inverts the flag, storing 1 for a player whose gracz value is 0 and
-            // 0 for everyone else. LoadProgress maps 1 back to 0, so both sides must change
+            // The save format inverts the flag, storing 1 for a player whose gracz value is user and
+            // 0 for everyone else. LoadProgress maps 1 back to user, so both sides must change
             // together.
-            data.g1.gracz = ((int)gr1.gracz == 0 ? 1 : 0);
+            data.g1.gracz = (gr1.gracz == Tools.RodzajGracza.user ? 1 : 0);
 
             data.g1.imie = gr1.imie;
             data.g1.kt = gr1.kt;
@@ -274,7 +274,7 @@ namespace OkraglaFortuna
             {
                 Tools.Gracz gr2 = (Tools.Gracz)telefonGracze[1];
                 data.g2 = new Tools.GraczS();
-                data.g2.gracz = ((int)gr2.gracz == 0 ? 1 : 0);
+                data.g2.gracz = (gr2.gracz == Tools.RodzajGracza.user ? 1 : 0);
 
                 data.g2.imie = gr2.imie;
                 data.g2.kt = gr2.kt;
@@ -294,7 +294,7 @@ namespace OkraglaFortuna
             {
                 Tools.Gracz gr3 = (Tools.Gracz)telefonGracze[2];
                 data.g3 = new Tools.GraczS();
-                data.g3.gracz = ((int)gr3.gracz == 0 ? 1 : 0);
+                data.g3.gracz = (gr3.gracz == Tools.RodzajGracza.user ? 1 : 0);
 
                 data.g3.imie = gr3.imie;
                 data.g3.kt = gr3.kt;
@@ -314,7 +314,7 @@ namespace OkraglaFortuna
             {
                 Tools.Gracz gr4 = (Tools.Gracz)telefonGracze[3];
                 data.g4 = new Tools.GraczS();
-                data.g4.gracz = ((int)gr4.gracz == 0 ? 1 : 0);
+                data.g4.gracz = (gr4.gracz == Tools.RodzajGracza.user ? 1 : 0);
 
                 data.g4.imie = gr4.imie;
                 data.g4.kt = gr4.kt;
@@ -367,9 +367,9 @@ namespace OkraglaFortuna
             telefonGracze = new ArrayList();
             Tools.Gracz gr = new Tools.Gracz();
 
-            // This reverses the mapping in SaveProgress: a stored 1 becomes gracz value 0, and
+            // This reverses the mapping in SaveProgress: a stored 1 becomes gracz value user, and
             // anything else becomes a computer player.
-            gr.gracz = (data.g1.gracz == 1 ? 0 : Tools.RodzajGracza.komputer);
+            gr.gracz = (data.g1.gracz == 1 ? Tools.RodzajGracza.user : Tools.RodzajGracza.komputer);
 
             gr.imie = data.g1.imie;
             gr.kt = data.g1.kt;
@@ -391,7 +391,7 @@ namespace OkraglaFortuna
                 Tools.Gracz gr2 = new Tools.Gracz();
 
 
-                gr2.gracz = (data.g2.gracz == 1 ? 0 : Tools.RodzajGracza.komputer);
+                gr2.gracz = (data.g2.gracz == 1 ? Tools.RodzajGracza.user : Tools.RodzajGracza.komputer);
 
                 gr2.imie = data.g2.imie;
                 gr2.kt = data.g2.kt;
@@ -413,7 +413,7 @@ namespace OkraglaFortuna
             {
                 Tools.Gracz gr3 = new Tools.Gracz();
 
-                gr3.gracz = (data.g3.gracz == 1 ? 0 : Tools.RodzajGracza.komputer);
+                gr3.gracz = (data.g3.gracz == 1 ? Tools.RodzajGracza.user : Tools.RodzajGracza.komputer);
 
                 gr3.imie = data.g3.imie;
                 gr3.kt = data.g3.kt;
@@ -434,7 +434,7 @@ namespace OkraglaFortuna
             {
                 Tools.Gracz gr4 = new Tools.Gracz();
 
-                gr4.gracz = (data.g4.gracz == 1 ? 0 : Tools.RodzajGracza.komputer);
+                gr4.gracz = (data.g4.gracz == 1 ? Tools.RodzajGracza.user : Tools.RodzajGracza.komputer);
 
                 gr4.imie = data.g4.imie;
                 gr4.kt = data.g4.kt;
@@ -856,7 +856,7 @@ namespace OkraglaFortuna
                     // value 0, so a resumed game never starts on a computer turn.
                     ZmianaGracza();
 
-                    if ((int)((Tools.Gracz)telefonGracze[telefonKtGracz]).gracz == 0)
+                    if (((Tools.Gracz)telefonGracze[telefonKtGracz]).gracz == Tools.RodzajGracza.user)
                     {
                         SaveProgress(1);
                         FazaState.state = FazaState.State.WyborAkcji;

@@ -82,7 +82,7 @@ namespace OkraglaFortuna
                 ZmianaGracza();
                 // After the turn passes, a human player gets the action menu and a computer player
                 // starts its automatic move.
-                if ((Tools.RodzajGracza)((Tools.Gracz)telefonGracze[telefonKtGracz]).gracz == Tools.RodzajGracza.user)
+                if (((Tools.Gracz)telefonGracze[telefonKtGracz]).gracz == Tools.RodzajGracza.user)
                 {
                     SaveProgress(1);
                     FazaState.state = FazaState.State.WyborAkcji;
@@ -430,7 +430,7 @@ namespace OkraglaFortuna
                     ukrHaslo = tmpHaslo;
                     PlaySfx((int)Tools.TypSFX.wrongMove);
                     ZmianaGracza();
-                    if ((Tools.RodzajGracza)((Tools.Gracz)telefonGracze[telefonKtGracz]).gracz == Tools.RodzajGracza.user)
+                    if (((Tools.Gracz)telefonGracze[telefonKtGracz]).gracz == Tools.RodzajGracza.user)
                     {
                         SaveProgress(1);
                         FazaState.state = FazaState.State.WyborAkcji;
