@@ -580,9 +580,9 @@ partial class GameLevel : DrawableGameComponent
             var los = new Random();
             // Next's upper bound is exclusive, so any candidate in p can be picked.
             var x = los.Next(0, p.Count);
-            var czy = p[x];
-            SprawdzSpolgloske(czy);
-            automatLitera = czy;
+            var litera = p[x];
+            SprawdzSpolgloske(litera);
+            automatLitera = litera;
             nextState = FazaState.State.Automat;
             zliPauza = 0;
             automatWyswietlWynik = true;
@@ -616,9 +616,9 @@ partial class GameLevel : DrawableGameComponent
         {
             var los = new Random();
             var x = los.Next(0, p.Count);
-            var czy = p[x];
-            SprawdzSpolgloske(czy);
-            automatLitera = czy;
+            var litera = p[x];
+            SprawdzSpolgloske(litera);
+            automatLitera = litera;
             cWyswietlicWynik2 = true;
             nextState = FazaState.State.AutomatZmianaGracza;
             zliPauza = 0;
@@ -651,9 +651,9 @@ partial class GameLevel : DrawableGameComponent
         {
             var los = new Random();
             var x = los.Next(0, p.Count);
-            var czy = p[x];
-            SprawdzSamogloske(czy);
-            automatLitera = czy;
+            var litera = p[x];
+            SprawdzSamogloske(litera);
+            automatLitera = litera;
             nextState = FazaState.State.Automat;
             zliPauza = 0;
             automatWyswietlWynik = true;
@@ -686,9 +686,9 @@ partial class GameLevel : DrawableGameComponent
         {
             var los = new Random();
             var x = los.Next(0, p.Count);
-            var czy = p[x];
-            SprawdzSamogloske(czy);
-            automatLitera = czy;
+            var litera = p[x];
+            SprawdzSamogloske(litera);
+            automatLitera = litera;
             cWyswietlicWynik2 = true;
             nextState = FazaState.State.AutomatZmianaGracza;
             zliPauza = 0;

@@ -87,7 +87,7 @@ namespace OkraglaFortuna
             {
                 bool czyPass = true;
                 // Passing is blocked whenever any computer player takes part, unless the current
-                // player's gracz value is 0. With humans only, it is always allowed.
+                // player's gracz value is user. With humans only, it is always allowed.
                 for (int i = 0; i < telefonGracze.Count; i++)
                 {
                     if (((Tools.Gracz)telefonGracze[i]).gracz == Tools.RodzajGracza.komputer)
@@ -135,7 +135,7 @@ namespace OkraglaFortuna
         private void AkcjaZjazdKreciola(GameTime gameTime)
         {
             // Once the wheel is at or below whellMinY it is snapped there. Without cNextUser the
-            // same player goes on to pick a consonant. Otherwise a player with gracz value 0 gets
+            // same player goes on to pick a consonant. Otherwise a player with gracz value user gets
             // the action menu and any other player is run by Automat.
             if (whellPosition.Y >= whellMinY)
             {
@@ -853,7 +853,7 @@ namespace OkraglaFortuna
                 else
                 {
                     // The progress is saved only when the next turn belongs to a player with gracz
-                    // value 0, so a resumed game never starts on a computer turn.
+                    // value user, so a resumed game never starts on a computer turn.
                     ZmianaGracza();
 
                     if (((Tools.Gracz)telefonGracze[telefonKtGracz]).gracz == Tools.RodzajGracza.user)

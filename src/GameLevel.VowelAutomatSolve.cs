@@ -110,24 +110,24 @@ namespace OkraglaFortuna
                 int ilOdgadnietych = 0;
                 // Counts revealed cells in ukrHaslo: '#' and '|' are skipped, and spaces are not
                 // counted.
-                for (int I = 0; I < ukrHaslo.Length; I++)
+                for (int i = 0; i < ukrHaslo.Length; i++)
                 {
-                    switch (ukrHaslo[I])
+                    switch (ukrHaslo[i])
                     {
                         case '#':
                             continue;
                         case '|':
                             continue;
                         default:
-                            if (ukrHaslo[I] != ' ') ilOdgadnietych++;
+                            if (ukrHaslo[i] != ' ') ilOdgadnietych++;
                             break;
                     }
                 }
                 // Counts all cells of aktHaslo except '#' and '|', so spaces are counted here. The
                 // ratio below uses the two counts as they stand.
-                for (int I = 0; I < aktHaslo.Length; I++)
+                for (int i = 0; i < aktHaslo.Length; i++)
                 {
-                    switch (aktHaslo[I])
+                    switch (aktHaslo[i])
                     {
                         case '#':
                             continue;
@@ -751,11 +751,11 @@ namespace OkraglaFortuna
                         if (telefonGracze.Count > i)
                         {
                             ArrayList tmpTelefonGracze = new ArrayList();
-                            for (int I = 0; I < telefonGracze.Count; I++)
+                            for (int j = 0; j < telefonGracze.Count; j++)
                             {
-                                if (I != i)
+                                if (j != i)
                                 {
-                                    tmpTelefonGracze.Add(telefonGracze[I]);
+                                    tmpTelefonGracze.Add(telefonGracze[j]);
                                 }
                             }
                             telefonGracze = tmpTelefonGracze;
