@@ -162,10 +162,10 @@ namespace OkraglaFortuna
             // screen size.
             Vector2 posit_text = new Vector2(((float)maxWidth) / 2 - keyboardTex.Sprite("bk5").Size.X / 2, yAnuluj1 + 12);
             float textSize = 0.5f;
-            Vector2 textSizePx = keyboardTex.Sprite("bk5").Size;
+            Vector2 buttonSize = keyboardTex.Sprite("bk5").Size;
 
             Vector2 textSize2 = new Vector2(latoFontBold.MeasureString(str).X, latoFontBold.MeasureString(str).Y) * textSize;
-            Vector2 textPos = posit_text + new Vector2((textSizePx.X / 2) - (textSize2.X / 2), (textSizePx.Y / 2) - (textSize2.Y / 2));
+            Vector2 textPos = posit_text + new Vector2((buttonSize.X / 2) - (textSize2.X / 2), (buttonSize.Y / 2) - (textSize2.Y / 2));
 
             // The black copy is offset by 2 and drawn before the white one, so it shows as a drop
             // shadow. Swapping the two calls would hide the white text.
@@ -525,10 +525,10 @@ namespace OkraglaFortuna
 
                     Vector2 posit_text = new Vector2(((float)maxWidth) / 2 - keyboardTex.Sprite("bk3").Size.X / 2, vertical - 45 + 12);
                     textSize = 0.4f;
-                    Vector2 textSizePx = keyboardTex.Sprite("bk3").Size;
+                    Vector2 buttonSize = keyboardTex.Sprite("bk3").Size;
 
                     textSize2 = new Vector2(latoFontBold.MeasureString(l2).X, latoFontBold.MeasureString(l2).Y) * textSize;
-                    textPos = posit_text + new Vector2((textSizePx.X / 2) - (textSize2.X / 2), (textSizePx.Y / 2) - (textSize2.Y / 2));
+                    textPos = posit_text + new Vector2((buttonSize.X / 2) - (textSize2.X / 2), (buttonSize.Y / 2) - (textSize2.Y / 2));
 
                     spriteBatch.DrawString(
                         latoFontBold,

@@ -44,18 +44,18 @@ namespace OkraglaFortuna
             string[] allWords = text.Split('|');
             // aktHaslo is split the same way and is read by the same indices, so it must have the
             // same row shape as text.
-            string[] usedWord = aktHaslo.Split('|');
+            string[] answerRows = aktHaslo.Split('|');
             
 
             int i;
             nazwaTbl = "";
             // Scale that stretches the "l" background to the full viewport width; it is applied to
             // both axes so the background keeps its aspect ratio.
-            float maxXTabelanazwymiejscowosci = 100f * GraphicsDevice.Viewport.Width / tableTex.Sprite("l").Size.X / 100f;
+            float backgroundScale = 100f * GraphicsDevice.Viewport.Width / tableTex.Sprite("l").Size.X / 100f;
             spriteRender.DrawScale(
                 tableTex.Sprite("l"),
                 new Vector2(0, posY - 9) * Settings.ScreenScale,
-                new Vector2(maxXTabelanazwymiejscowosci, maxXTabelanazwymiejscowosci),
+                new Vector2(backgroundScale, backgroundScale),
                 Color.White,
                 0f,
                 SpriteEffects.None);
@@ -87,7 +87,7 @@ namespace OkraglaFortuna
                 // text, so the answer shows even where the player has not revealed it yet.
                 if (isHack)
                 {
-                    char c1 = usedWord[0][i - 1];
+                    char c1 = answerRows[0][i - 1];
                     if(c1!='#')
                     {
                         Vector2 size1 = new Vector2(
@@ -183,7 +183,7 @@ namespace OkraglaFortuna
 
                 if (isHack)
                 {
-                    char c1 = usedWord[1][i];
+                    char c1 = answerRows[1][i];
                     if (c1 != '#')
                     {
                         Vector2 size1 = new Vector2(
@@ -265,7 +265,7 @@ namespace OkraglaFortuna
 
                 if (isHack)
                 {
-                    char c1 = usedWord[2][i];
+                    char c1 = answerRows[2][i];
                     if (c1 != '#')
                     {
                         Vector2 size1 = new Vector2(
@@ -349,7 +349,7 @@ namespace OkraglaFortuna
 
                 if (isHack)
                 {
-                    char c1 = usedWord[3][i-1];
+                    char c1 = answerRows[3][i-1];
                     if (c1 != '#')
                     {
                         Vector2 size1 = new Vector2(

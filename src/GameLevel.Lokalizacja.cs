@@ -21,7 +21,7 @@ namespace OkraglaFortuna
         /// </summary>
         private void Lokalizacja()
         {
-            string test;
+            string phrases;
             // The asset name is the language code followed by "_p.lang", for example "pl_p.lang".
             // AssetManager.Open throws when no asset has that name, so a code without a phrase
             // file stops here, before any text, keyboard or name list is set. StreamReader with no
@@ -32,7 +32,7 @@ namespace OkraglaFortuna
                 // The whole file is read at once, and everything that follows works on this single
                 // string. Closing the reader at the end of the block also closes the underlying
                 // asset stream.
-                test = sr.ReadToEnd();
+                phrases = sr.ReadToEnd();
             }
 
             // A new array is made on every call, so entries from an earlier call are dropped. It
@@ -46,12 +46,12 @@ namespace OkraglaFortuna
             // ends in a bare "\r" still splits. A literal '}' inside a phrase also splits it, so
             // no phrase can contain one. Example: "ALA MA KOTA\r\nDOM\r\n" becomes "ALA MA
             // KOTA}DOM}".
-            test = test.Replace("\n", "").Replace("\r", "}");
+            phrases = phrases.Replace("\n", "").Replace("\r", "}");
             // String.Split never returns an empty array. An empty file gives one entry, the empty
             // string. A line end after the last phrase adds a trailing empty entry, so "ALA MA
             // KOTA}DOM}" yields three items: "ALA MA KOTA", "DOM" and "". Each blank line in the
             // file also becomes an empty entry in alPytania.
-            alPytania = test.Split('}');
+            alPytania = phrases.Split('}');
 
             // Both name lists are replaced rather than cleared, so switching language never leaves
             // the previous language's names behind. ArrayList stores plain objects, so readers get
