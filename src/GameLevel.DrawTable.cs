@@ -511,13 +511,13 @@ namespace OkraglaFortuna
             // telefonKtGracz must be a valid index into telefonGracze, and the item must be a
             // Tools.Gracz or the cast throws.
             Tools.Gracz gracz1 = (Tools.Gracz)telefonGracze[telefonKtGracz];
-            Vector2 lengthVowel0 = new Vector2(latoFontBold.MeasureString(gracz1.imie).X * Settings.ScreenScale * 0.6f, 0f);
-            Vector2 posVowel0 = new Vector2(maxWidth / 2, wysokoscMenu + 10) * Settings.ScreenScale + Settings.ScreenCenterVector;
-            posVowel0.X -= lengthVowel0.X / 2;
+            Vector2 lengthImie = new Vector2(latoFontBold.MeasureString(gracz1.imie).X * Settings.ScreenScale * 0.6f, 0f);
+            Vector2 posImie = new Vector2(maxWidth / 2, wysokoscMenu + 10) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            posImie.X -= lengthImie.X / 2;
             spriteBatch.DrawString(
                     latoFontBold,
                     gracz1.imie,
-                    posVowel0,
+                    posImie,
                     colorButtonWhite,
                     0f,
                     new Vector2(0f, 0f),
@@ -543,13 +543,13 @@ namespace OkraglaFortuna
                 colorButton,
                 0f,
                 SpriteEffects.None);
-            Vector2 lengthVowel = new Vector2(latoFontBold.MeasureString(lng_gameroom_vowel_button).X * Settings.ScreenScale * lngSize,0f);
-            Vector2 posVowel = new Vector2(maxWidth / 2 - maxWidth / 4, wysokoscMenu + 250 + 75) * Settings.ScreenScale + Settings.ScreenCenterVector;
-            posVowel.X -= lengthVowel.X / 2;
+            Vector2 lengthLabel = new Vector2(latoFontBold.MeasureString(lng_gameroom_vowel_button).X * Settings.ScreenScale * lngSize,0f);
+            Vector2 posLabel = new Vector2(maxWidth / 2 - maxWidth / 4, wysokoscMenu + 250 + 75) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            posLabel.X -= lengthLabel.X / 2;
             spriteBatch.DrawString(
                     latoFontBold,
                     lng_gameroom_vowel_button,
-                    posVowel,
+                    posLabel,
                     colorButton,
                     0f,
                     new Vector2(0f, 0f),
@@ -565,9 +565,9 @@ namespace OkraglaFortuna
             brakSpolglosek = CzySpolgloski() == false;
             
             button2 = new Vector2(maxWidth / 2, wysokoscMenu + 175) * Settings.ScreenScale + Settings.ScreenCenterVector;           
-            lengthVowel = new Vector2(latoFontBold.MeasureString(lng_gameroom_spin_button).X * Settings.ScreenScale * lngSize, 0f);
-            posVowel = new Vector2(maxWidth / 2, wysokoscMenu + 175 + 75) * Settings.ScreenScale + Settings.ScreenCenterVector;
-            posVowel.X -= lengthVowel.X / 2;
+            lengthLabel = new Vector2(latoFontBold.MeasureString(lng_gameroom_spin_button).X * Settings.ScreenScale * lngSize, 0f);
+            posLabel = new Vector2(maxWidth / 2, wysokoscMenu + 175 + 75) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            posLabel.X -= lengthLabel.X / 2;
             // With no consonants left, spin is dimmed and the no-consonants message is shown under
             // it. The text is split on '#' into lines 45 units apart.
             if (brakSpolglosek)
@@ -578,11 +578,11 @@ namespace OkraglaFortuna
                 {
                     // Unlike the other labels, this width is not multiplied by ScreenScale because
                     // ScreenScale is applied after centring on the line below.
-                    lengthVowel = new Vector2(latoFontBold.MeasureString(words[i]).X * lngSize, 0f);
-                    float posX = ((float)maxWidth / 2f - lengthVowel.X / 2f) * Settings.ScreenScale + Settings.ScreenCenterVector.X;
-                    // posVowel is already in screen pixels, so the 90 and i*45 units are scaled
+                    lengthLabel = new Vector2(latoFontBold.MeasureString(words[i]).X * lngSize, 0f);
+                    float posX = ((float)maxWidth / 2f - lengthLabel.X / 2f) * Settings.ScreenScale + Settings.ScreenCenterVector.X;
+                    // posLabel is already in screen pixels, so the 90 and i*45 units are scaled
                     // before they are added.
-                    float posY = posVowel.Y + (i*45 + 90) * Settings.ScreenScale;
+                    float posY = posLabel.Y + (i*45 + 90) * Settings.ScreenScale;
                     spriteBatch.DrawString(
                     latoFontBold,
                     words[i],
@@ -605,7 +605,7 @@ namespace OkraglaFortuna
             spriteBatch.DrawString(
                     latoFontBold,
                     lng_gameroom_spin_button,
-                    posVowel,
+                    posLabel,
                     colorButton,
                     0f,
                     new Vector2(0f, 0f),
@@ -630,13 +630,13 @@ namespace OkraglaFortuna
                 colorButton,
                 0f,
                 SpriteEffects.None);
-            lengthVowel = new Vector2(latoFontBold.MeasureString(lng_gameroom_solve_button).X * Settings.ScreenScale * lngSize, 0f);
-            posVowel = new Vector2(maxWidth / 2 + maxWidth / 4, wysokoscMenu + 250 + 75) * Settings.ScreenScale + Settings.ScreenCenterVector;
-            posVowel.X -= lengthVowel.X / 2;
+            lengthLabel = new Vector2(latoFontBold.MeasureString(lng_gameroom_solve_button).X * Settings.ScreenScale * lngSize, 0f);
+            posLabel = new Vector2(maxWidth / 2 + maxWidth / 4, wysokoscMenu + 250 + 75) * Settings.ScreenScale + Settings.ScreenCenterVector;
+            posLabel.X -= lengthLabel.X / 2;
             spriteBatch.DrawString(
                     latoFontBold,
                     lng_gameroom_solve_button,
-                    posVowel,
+                    posLabel,
                     colorButton,
                     0f,
                     new Vector2(0f, 0f),

@@ -141,15 +141,15 @@ namespace OkraglaFortuna
                 // Integer division happens before the float conversion, so proc is a whole
                 // percentage. Example: 7 revealed of 20 gives 35, and 7 of 30 gives 23, not 23.33.
                 float proc = (ilOdgadnietych * 100) / ilZnakow;
-                // Both flags are inverted results. cSpolgloski is true when CzySpolgloski()
-                // returns false, and likewise cSamogloski for CzySamogloski().
-                bool cSpolgloski = !CzySpolgloski();
-                bool cSamogloski = !CzySamogloski();
+                // bezSpolglosek (no consonants left) is true when CzySpolgloski()
+                // returns false, and likewise bezSamoglosek for CzySamogloski().
+                bool bezSpolglosek = !CzySpolgloski();
+                bool bezSamoglosek = !CzySamogloski();
 
-                // When odgadnietaSpolgloska or cSpolgloski is set, the computer may try the full
+                // When odgadnietaSpolgloska or bezSpolglosek is set, the computer may try the full
                 // solution or buy a vowel. Otherwise it only spins for a consonant, or buys a
-                // vowel when cSpolgloski rules out spinning.
-                if (odgadnietaSpolgloska || cSpolgloski)
+                // vowel when bezSpolglosek rules out spinning.
+                if (odgadnietaSpolgloska || bezSpolglosek)
                 {
                     // Two ObliczBoot checks must both pass before attempting the solution. When
                     // the first passes and the second fails, the move does nothing in this call.
@@ -162,7 +162,7 @@ namespace OkraglaFortuna
                     }
                     else
                     {
-                        if (ObliczBoot(0, proc, 1) && !cSamogloski && gracz.score > 199)
+                        if (ObliczBoot(0, proc, 1) && !bezSamoglosek && gracz.score > 199)
                         {
                             if (ObliczBoot(0, proc, 2))
                             {
@@ -184,7 +184,7 @@ namespace OkraglaFortuna
                         }
                         else
                         {
-                            if (!cSpolgloski)
+                            if (!bezSpolglosek)
                             {
                                 // Random position 0..499 divided by 100 gives a wheel rotation
                                 // from 0.00 to 4.99. KtoryWynik then maps it to an index into
@@ -298,9 +298,9 @@ namespace OkraglaFortuna
                 else
                 {
                     // Same spin-and-guess logic as the branch above, used when neither
-                    // odgadnietaSpolgloska nor cSpolgloski holds. Changes to one copy must be
+                    // odgadnietaSpolgloska nor bezSpolglosek holds. Changes to one copy must be
                     // mirrored in the other.
-                    if (!cSpolgloski)
+                    if (!bezSpolglosek)
                     {
                         int tmpPos = new Random().Next(0, 500);
                         whellRotate = tmpPos / 100f;
