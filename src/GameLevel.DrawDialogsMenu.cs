@@ -17,7 +17,7 @@ namespace OkraglaFortuna
 
             // The panel is drawn at the virtual screen centre; the hit rectangles below are
             // offsets from that same point, so moving the panel means moving them as well.
-            spriteRender.DrawScale(buttonsTex.Sprite("rate"), new Vector2(maxWidth / 2, maxHeight / 2) * Settings.ScreenScale + Settings.ScreenCenterVector,
+            spriteRender.DrawScale(buttonsTex.Sprite("rate"), virtualScreenCenter,
                                   new Vector2(Settings.ScreenScale, Settings.ScreenScale), Microsoft.Xna.Framework.Color.White);
 
             // The No and Ok rectangles are set every frame from the current ScreenScale, so the
@@ -69,7 +69,7 @@ namespace OkraglaFortuna
 
             Vector2 virtualScreenCenter = new Vector2(maxWidth / 2, maxHeight / 2) * Settings.ScreenScale + Settings.ScreenCenterVector;
 
-            spriteRender.DrawScale(buttonsTex.Sprite("exit2"), new Vector2(maxWidth / 2, maxHeight / 2) * Settings.ScreenScale + Settings.ScreenCenterVector,
+            spriteRender.DrawScale(buttonsTex.Sprite("exit2"), virtualScreenCenter,
                                   new Vector2(Settings.ScreenScale, Settings.ScreenScale), Microsoft.Xna.Framework.Color.White);
 
 
@@ -112,7 +112,7 @@ namespace OkraglaFortuna
         {
             Vector2 virtualScreenCenter = new Vector2(maxWidth / 2, maxHeight / 2) * Settings.ScreenScale + Settings.ScreenCenterVector;
 
-            spriteRender.DrawScale(buttonsTex.Sprite("internet"), new Vector2(maxWidth / 2, maxHeight / 2) * Settings.ScreenScale + Settings.ScreenCenterVector,
+            spriteRender.DrawScale(buttonsTex.Sprite("internet"), virtualScreenCenter,
                                   new Vector2(Settings.ScreenScale, Settings.ScreenScale), Microsoft.Xna.Framework.Color.White);
 
 
@@ -151,7 +151,7 @@ namespace OkraglaFortuna
         {
             Vector2 virtualScreenCenter = new Vector2(maxWidth / 2, maxHeight / 2) * Settings.ScreenScale + Settings.ScreenCenterVector;
 
-            spriteRender.DrawScale(buttonsTex.Sprite("internet"), new Vector2(maxWidth / 2, maxHeight / 2) * Settings.ScreenScale + Settings.ScreenCenterVector,
+            spriteRender.DrawScale(buttonsTex.Sprite("internet"), virtualScreenCenter,
                                   new Vector2(Settings.ScreenScale, Settings.ScreenScale), Microsoft.Xna.Framework.Color.White);
 
 
